@@ -1,0 +1,13 @@
+/* Stand-in for user32.dll, the Windows window manager: a machine without it. No window is ever found,
+   hotkeys register but are never pressed, messages to other windows go nowhere.
+   Called functions only. Built into libuser32.so beside the assemblies. */
+#include <stdint.h>
+
+typedef void *HWND;
+
+HWND FindWindow(const void *cls, const void *name) { return 0; }
+int SetForegroundWindow(HWND h) { return h != 0; }
+int ShowWindow(HWND h, int cmd) { return 0; }
+int RegisterHotKey(HWND h, int id, int mods, int vk) { return 1; }
+int UnregisterHotKey(HWND h, int id) { return 1; }
+int PostMessage(HWND h, uint32_t msg, intptr_t w, intptr_t l) { return h != 0; }
