@@ -11,3 +11,10 @@ int ShowWindow(HWND h, int cmd) { return 0; }
 int RegisterHotKey(HWND h, int id, int mods, int vk) { return 1; }
 int UnregisterHotKey(HWND h, int id) { return 1; }
 int PostMessage(HWND h, uint32_t msg, intptr_t w, intptr_t l) { return h != 0; }
+/* The launch bar's calls: no monitor-power notification, no owner window, nothing to repaint. */
+void *RegisterPowerSettingNotification(HWND h, const void *guid, int flags) { return 0; }
+int UnregisterPowerSettingNotification(void *handle) { return 1; }
+intptr_t SendMessage(HWND h, uint32_t msg, intptr_t w, intptr_t l) { return 0; }
+int ReleaseCapture(void) { return 1; }
+HWND GetWindow(HWND h, uint32_t cmd) { return 0; }
+int InvalidateRect(HWND h, const void *rect, int erase) { return 1; }
