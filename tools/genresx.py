@@ -118,9 +118,10 @@ class Manifest:
 def collect(folders):
     manifests, classes, forms = {}, {}, {}
     srcs = {f: open(f, encoding='utf-8-sig', errors='replace').read() for d in folders for f in cs_files(d)}
+    own = {f: type_names(s) for f, s in srcs.items()}
     names = {}
-    for f, s in srcs.items():
-        for k, v in type_names(s).items():
+    for f in srcs:
+        for k, v in own[f].items():
             names.setdefault(k, v)
 
     def man(base, f):
@@ -132,7 +133,8 @@ def collect(folders):
         cls = re.findall(r'\bclass\s+(\w+)', s)
         for m in re.finditer(r'(\w+)\s*=\s*new\s+(?:[\w.:]+\.)?(Component)?ResourceManager\(\s*(typeof\s*\(\s*([\w.]+)\s*\)|"[^;]*?)\s*[,)]', s):
             var, tname = m.group(1), m.group(4)
-            base = names.get(tname.split('.')[-1], tname) if tname else strlit(m.group(3))
+            t = tname and tname.split('.')[-1]
+            base = (own[f].get(t) or names.get(t, tname)) if tname else strlit(m.group(3))
             mf = man(base, f)
             if tname:
                 forms.setdefault(base, set()).add(f)
