@@ -84,7 +84,7 @@ def plain(key):
 def readable(name):
     """Control name made readable: btnViewConnection -> View connection."""
     words = re.findall(r'[A-Z]{2,}(?=[A-Z][a-z]|\d|$)|[A-Z]?[a-z]+|[A-Z]+|\d+', name)
-    while len(words) > 1 and words[0].lower() in PREFIXES:
+    while len(words) > 1 and words[0].lower() in PREFIXES and not all(w.isdigit() for w in words[1:]):
         words = words[1:]
     while len(words) > 1 and words[-1].lower() in ('btn', 'button', 'lbl', 'label', 'panel', 'box', 'pic', 'page'):
         words = words[:-1]
@@ -149,7 +149,13 @@ def collect(folders):
                 if kind == 'ApplyResources':
                     mf.add('@' + key, 'apply'); continue
                 mf.add(key, key_type(s, k.start(), k.end(), kind, key), doc_text(s, k.start()))
-    return manifests, classes, forms, srcs
+    sizes = {}
+    for f, src in srcs.items():
+        for c in re.findall(r'\bclass\s+(\w+)', src)[:1]:
+            m = re.search(r'this\.(?:Client)?Size\s*=\s*new\s+(?:System\.Drawing\.)?Size\(\s*(\d+),\s*(\d+)\s*\)', src)
+            if m:
+                sizes.setdefault(c, (int(m.group(1)), int(m.group(2))))
+    return manifests, classes, forms, srcs, sizes
 
 
 def key_type(s, start, end, kind, key):
@@ -191,6 +197,7 @@ def control_tree(files, srcs):
             types.setdefault(m.group(2), m.group(1))
         for m in re.finditer(r'this\.(\w+)\s*=\s*new\s+([\w.]+)\s*\(', s):
             types[m.group(1)] = m.group(2)
+            texts.setdefault(m.group(1), len(texts))
         for m in re.finditer(r'(?:this\.(\w+)\.|this\.|base\.)?(?:Controls|TabPages)\.Add\(\s*(?:this\.)?(\w+)\s*\)', s):
             parent[m.group(2)] = m.group(1) or '$this'
             order.append(m.group(2))
@@ -198,7 +205,7 @@ def control_tree(files, srcs):
             for c in re.findall(r'this\.(\w+)', m.group(2)):
                 parent[c] = m.group(1) or '$this'
                 order.append(c)
-    return types, parent, order
+    return types, parent, sorted(order, key=lambda c: texts.get(c, len(texts)))
 
 
 def layout(mf, files, srcs, root_sizes):
@@ -216,7 +223,7 @@ def layout(mf, files, srcs, root_sizes):
 
     def text_of(c):
         t = mf.entries.get(c + '.Text')
-        return (t[1] or readable(c)) if t else ''
+        return ((t and t[1]) or readable(c)) if t or ('@' + c in mf.entries and classify(types.get(c)) != 'input') else ''
 
     def leaf(c):
         k, t = classify(types.get(c)), text_of(c)
@@ -238,23 +245,33 @@ def layout(mf, files, srcs, root_sizes):
             for p in ch:
                 rect[p] = (4, 22, pw, ph)
             return maxw, ph + 26
-        inner, x, y, row, top = maxw - 16, 8, 8, 0, 8
+        inner, x, y, row, used = maxw - 16, 8, 8, 0, 0
+        labels = {readable(k).lower(): k for k in ch if classify(types.get(k)) == 'label'}
+        pairs = {labels[readable(k).lower()]: k for k in ch if classify(types.get(k)) != 'label' and readable(k).lower() in labels}
+        ch = [k for k in ch if k not in pairs.values()]
+        for l, k in pairs.items():
+            ch.insert(ch.index(l) + 1, k)
+        lw = max([leaf(l)[0] for l in pairs] + [0])
         for k in ch:
             w, h = measure(k, inner)
+            if k in pairs:
+                w, x, y, row = lw, 8, y + row + (6 if x > 8 else 0), 0
             fill = classify(types.get(k)) in ('big', 'box', 'tabs', 'page') and kids.get(k) or leaf(k)[0] == 0
             if fill:
                 w = inner
             if x > 8 and x + w > inner + 8:
                 x, y, row = 8, y + row + 6, 0
             rect[k] = (x, y, w, h)
-            x, row = x + w + 6, max(row, h)
+            x, row, used = x + w + 6, max(row, h), max(used, x + w + 8 if not fill else maxw)
             if fill:
                 x, y, row = 8, y + h + 6, 0
-        return maxw, y + row + 8
+        return used, y + row + 8
 
     root_w = 640 if mf.form and not any(classify(types.get(k)) == 'tabs' for k in kids.get('$this', [])) else 680
     w, h = measure('$this', root_w)
-    rect['$this'] = (0, 0, w, max(h, 120))
+    src = ''.join(srcs[f] for f in files)
+    dialog = re.search(r'class\s+%s\s*:\s*[\w.]*(Form|Dialog|Template|MessageBox)' % mf.form, src)
+    rect['$this'] = (0, 0, max(w, 300), max(h + (50 if dialog else 0), 120))
     # tab pages and their parents: keep every page the size of the largest
     return rect, types, kids
 
@@ -343,14 +360,14 @@ def main(args):
     placeholders()
     # all folders are read for type names and user-control sizes; only the named ones are written
     allf = [os.path.join(ROOT, d) for d in sorted(os.listdir(ROOT)) if re.match(r'\d{3}_', d) and not d.startswith('013')]
-    manifests, classes, forms, srcs = collect(allf)
+    manifests, classes, forms, srcs, sizes = collect(allf)
     extra_keys(manifests, classes, srcs)
     known = {k: t for m in manifests.values() for k, (_, t) in m.entries.items() if t}
     for m in manifests.values():
         for k, (typ, t) in m.entries.items():
             if typ == 'string' and not t and k in known and '.' not in k:
                 m.entries[k] = (typ, known[k])
-    root_sizes, written = {}, []
+    root_sizes, written = dict(sizes), []
     # user controls first so that forms holding them can use their size
     for base in sorted(manifests, key=lambda b: 0 if forms.get(b) and 'Form' not in b else 1):
         mf = manifests[base]
@@ -402,17 +419,16 @@ def main(args):
 
 
 def extra_keys(manifests, classes, srcs):
-    """Keys read through a strongly typed class from outside it, or with a computed name."""
+    """Keys read through a strongly typed class from outside it with a computed name: "eLogoAn" + frame in a
+    for loop gives one key per value of the loop. ("{0}_{1}" of DialogMessageBoxRes: the class's own keys.)"""
     for f, s in srcs.items():
-        for m in re.finditer(r'\b(\w+)\.ResourceManager\.(GetObject|GetString)\((.*)', s):
-            base = classes.get(m.group(1))
-            if not base:
-                continue
-            if 'DialogMessageBoxRes' == m.group(1):  # "{ID}_{culture}": the keys are the class's own properties
-                continue
-            lit = re.match(r'\s*"([^"]+)"\s*\+\s*(\w+)', m.group(3))
-            if lit:  # e.g. "eLogoAn" + frame: every key the class has with that prefix is already there
-                continue
+        for m in re.finditer(r'\b(\w+)\.ResourceManager\.(GetObject|GetString)\(\s*"([^"]+)"\s*\+\s*(\w+)', s):
+            loop = list(re.finditer(r'for\s*\(\s*int\s+%s\s*=\s*(\d+)\s*;\s*%s\s*(<=?)\s*(\d+)' % (m.group(4), m.group(4)), s[:m.start()]))
+            if m.group(1) in classes and loop:
+                lo, op, hi = loop[-1].groups()
+                typ = 'string' if m.group(2) == 'GetString' else key_type(s, m.start(), m.end(), 'GetObject', '')
+                for i in range(int(lo), int(hi) + (op == '<=')):
+                    manifests[classes[m.group(1)]].add(m.group(3) + str(i), typ)
 
 
 if __name__ == '__main__':
