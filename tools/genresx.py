@@ -30,7 +30,11 @@ INT_DEFAULT = {'ImageIndex': -1, 'MaxLength': 32767, 'ItemHeight': 16, 'Horizont
 SIZE_DEFAULT = {'AutoScaleBaseSize': '5, 13', 'AutoScrollMargin': '0, 0', 'AutoScrollMinSize': '0, 0',
                 'MinimumSize': '0, 0', 'MaximumSize': '0, 0'}
 ABBREV = {'MAXMIZE': 'Maximize', 'ENTERMASK': 'Enter mask', 'EXITMASK': 'Exit mask', 'ONLINEUPDATE': 'Online update',
-          'PWDCENTERTITLE': 'Password center', 'SETUPHINT': 'Select the widgets to show', 'OK': 'OK'}
+          'PWDCENTERTITLE': 'Password center', 'SETUPHINT': 'Select the widgets to show', 'OK': 'OK',
+          'USBCDROM': 'USB CD-ROM', 'USBFLASH': 'USB flash', 'USBFLOPPY': 'USB floppy', 'USBHDD': 'USB HDD',
+          'USBOTHER': 'USB other', 'USBZIP': 'USB ZIP', 'SECONDHDD': 'Second HDD', 'NETBOOT': 'Network boot',
+          'CDROM1394': 'CD-ROM 1394', 'LS120': 'LS-120', 'PCMCIA': 'PCMCIA', 'SCSI': 'SCSI', 'NA': 'N/A',
+          'C_Normal': '\u00b0C', 'C_Error': '\u00b0C'}
 PREFIXES = ('ilbl', 'lbl', 'btn', 'txt', 'chk', 'cb', 'cmb', 'rb', 'pic', 'picbox', 'pnl', 'tab', 'page', 'numud',
             'tsmenu', 'img', 'imgbtn', 'label', 'button', 'panel', 'textbox', 'listview', 'listbox', 'group', 'gb')
 INPUTS = ('TextBox', 'ComboBox', 'NumericUpDown', 'IPAddress', 'DateTimePicker', 'Masked')
@@ -74,6 +78,8 @@ def plain(key):
     if k in ABBREV:
         return ABBREV[k]
     if ' ' in k:
+        return k
+    if re.fullmatch(r'[A-Z0-9]+', k) and re.search(r'\d', k):
         return k
     if re.fullmatch(r'[A-Z]+', k):
         return k.capitalize() if len(k) > 3 else k
