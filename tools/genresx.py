@@ -204,12 +204,12 @@ def control_tree(files, srcs):
         for m in re.finditer(r'this\.(\w+)\s*=\s*new\s+([\w.]+)\s*\(', s):
             types[m.group(1)] = m.group(2)
             texts.setdefault(m.group(1), len(texts))
-        for m in re.finditer(r'(?:this\.(\w+)\.|this\.|base\.)?(?:Controls|TabPages)\.Add\(\s*(?:this\.)?(\w+)\s*\)', s):
-            parent[m.group(2)] = m.group(1) or '$this'
+        for m in re.finditer(r'(?:\bthis\.(\w+)\.|\bthis\.|\bbase\.|(?<![\w.\]]))(?:Controls|TabPages)\.Add\(\s*(?:this\.)?(\w+)\s*\)', s):
+            parent.setdefault(m.group(2), m.group(1) or '$this')
             order.append(m.group(2))
         for m in re.finditer(r'(?:this\.(\w+)\.)?Controls\.AddRange\(\s*new[^{]*\{([^}]*)\}', s):
             for c in re.findall(r'this\.(\w+)', m.group(2)):
-                parent[c] = m.group(1) or '$this'
+                parent.setdefault(c, m.group(1) or '$this')
                 order.append(c)
     return types, parent, sorted(order, key=lambda c: texts.get(c, len(texts)))
 
@@ -233,11 +233,13 @@ def layout(mf, files, srcs, root_sizes):
 
     def leaf(c):
         k, t = classify(types.get(c)), text_of(c)
+        if k == 'label' and re.search('(?i)msg|message|desc|desp|notice|tip', c):
+            return 0, 48
         tw = 7 * max((len(l) for l in t.split('\n')), default=0) + 12
-        if types.get(c, '').split('.')[-1] in root_sizes:
+        if k in ('other', 'box') and types.get(c, '').split('.')[-1] in root_sizes:
             return root_sizes[types[c].split('.')[-1]]
         return {'button': (max(75, tw), 23), 'check': (tw + 24, 20), 'label': (max(tw, 40), 16 * (t.count('\n') + 1) + 4),
-                'input': (160, 20), 'bar': (200, 23), 'pic': (32, 32), 'big': (0, 160), 'box': (0, 60),
+                'input': (160, 20), 'bar': (200, 23), 'pic': (32, 32), 'big': (0, 160), 'box': (0, 2 if 'line' in c.lower() else 60),
                 'tabs': (0, 200), 'page': (0, 170)}.get(k, (max(tw, 100), 24))
 
     def measure(c, maxw):
@@ -258,10 +260,16 @@ def layout(mf, files, srcs, root_sizes):
         for l, k in pairs.items():
             ch.insert(ch.index(l) + 1, k)
         lw = max([leaf(l)[0] for l in pairs] + [0])
+        ch = [k for k in ch if classify(types.get(k)) != 'button'] + [k for k in ch if classify(types.get(k)) == 'button']
+        column, prev = len(ch) <= 12, None  # few controls: one per row (a label and its field share one)
         for k in ch:
             w, h = measure(k, inner)
             if k in pairs:
-                w, x, y, row = lw, 8, y + row + (6 if x > 8 else 0), 0
+                w = lw
+            if (k in pairs or column and k not in pairs.values() and not (classify(types.get(k)) == 'button' ==
+                                                                          classify(types.get(prev)))) and x > 8:
+                x, y, row = 8, y + row + 6, 0
+            prev = k
             fill = classify(types.get(k)) in ('big', 'box', 'tabs', 'page') and kids.get(k) or leaf(k)[0] == 0
             if fill:
                 w = inner
@@ -273,12 +281,19 @@ def layout(mf, files, srcs, root_sizes):
                 x, y, row = 8, y + h + 6, 0
         return used, y + row + 8
 
-    root_w = 640 if mf.form and not any(classify(types.get(k)) == 'tabs' for k in kids.get('$this', [])) else 680
-    w, h = measure('$this', root_w)
     src = ''.join(srcs[f] for f in files)
-    dialog = re.search(r'class\s+%s\s*:\s*[\w.]*(Form|Dialog|Template|MessageBox)' % mf.form, src)
+    dialog = re.search(r'class\s+%s\s*:\s*(?:\w+\.)*\w*(?:Form|Dialog|Template|MessageBox)\b' % mf.form, src)
+    root_w = 420 if dialog else 680 if any(classify(types.get(k)) == 'tabs' for k in kids.get('$this', [])) else 640
+    w, h = measure('$this', root_w)
+    for c in [c for c in kids if c != '$this' and c not in rect]:  # containers added at run time
+        tabs = [t for t in rect if classify(types.get(t)) == 'tabs' and t in kids]
+        if classify(types.get(c)) == 'page' and tabs:
+            p = rect[kids[tabs[0]][0]]
+            measure(c, p[2])
+            rect[c] = p
+        else:
+            rect[c] = (8, 8) + measure(c, root_w - 16)
     rect['$this'] = (0, 0, max(w, 300), max(h + (50 if dialog else 0), 120))
-    # tab pages and their parents: keep every page the size of the largest
     return rect, types, kids
 
 
@@ -314,8 +329,8 @@ def value(key, typ, text, mf, rect, types, rel):
         if prop == 'Width' and ctl and ctl not in rect:
             return full + asm, '200'
         return full + asm, str(INT_DEFAULT.get(prop, 0))
-    if short == 'char':
-        return full + asm, '*'
+    if short == 'char':  # empty: '\0', no masking, but for password fields
+        return full + asm, '*' if re.search('(?i)passw|pwd', ctl) else ''
     if short == 'Point':
         return full + asm, '%d, %d' % (r[:2] if r and ctl != '$this' else (0, 0))
     if short == 'Size':
@@ -374,17 +389,15 @@ def main(args):
             if typ == 'string' and not t and k in known and '.' not in k:
                 m.entries[k] = (typ, known[k])
     root_sizes, written = dict(sizes), []
-    # user controls first so that forms holding them can use their size
-    for base in sorted(manifests, key=lambda b: 0 if forms.get(b) and 'Form' not in b else 1):
+    for _ in range(2):  # the size of each user control, for the forms that hold one
+        for base, mf in manifests.items():
+            if mf.form and forms.get(base) and mf.form not in sizes:
+                root_sizes[mf.form] = layout(mf, forms[base], srcs, root_sizes)[0]['$this'][2:]
+    for base in sorted(manifests):
         mf = manifests[base]
         if not any(mf.where.startswith(f + os.sep) or mf.where == f for f in folders):
-            if mf.form and forms.get(base):
-                rect, _, _ = layout(mf, forms[base], srcs, root_sizes)
-                root_sizes[mf.form] = rect['$this'][2:]
             continue
         rect, types, kids = ({}, {}, {}) if not forms.get(base) else layout(mf, forms[base], srcs, root_sizes)
-        if mf.form and rect:
-            root_sizes[mf.form] = rect['$this'][2:]
         _order.clear()
         for p, ch in kids.items():
             for i, c in enumerate(ch):
