@@ -145,21 +145,21 @@ namespace Alririo.Empowering.Windows.Forms
             {
                 // A transparent back color is emulated by filling with the parent's back color, so
                 // this needs a parent.
-                if ((sb = allocator.GetSolidBrush(this.Parent.BackColor)) != null)
+                if ((sb = AllocatorSingleton.GetSolidBrush(this.Parent.BackColor)) != null)
                     e.Graphics.FillRectangle(sb, e.ClipRectangle);
             }
             else
             {
                 try
                 {
-                    if ((sb = allocator.GetSolidBrush(this.BackColor)) != null)
+                    if ((sb = AllocatorSingleton.GetSolidBrush(this.BackColor)) != null)
                         e.Graphics.FillRectangle(sb, e.ClipRectangle);
                 }
                 catch (ExternalException) { }
             }
             // The brush is returned after either fill branch. It may be null if the allocator gave
             // none.
-            allocator.ReturnSolidBrush(sb);
+            AllocatorSingleton.ReturnSolidBrush(sb);
 
             if (this.Checked)
             {
@@ -211,13 +211,13 @@ namespace Alririo.Empowering.Windows.Forms
             e.Graphics.DrawImage(imageToDraw, 0, (this.Height - imageToDraw.Height) / 2, imageToDraw.Width, imageToDraw.Height);
 
             StringFormat sf = Alririo.Empowering.DrawingTools.Drawing.GetStringFormat(this.TextAlign);
-            SolidBrush brush = this.Enabled ? allocator.GetSolidBrush(this.enabledTextColor) : allocator.GetSolidBrush(this.disabledTextColor);
+            SolidBrush brush = this.Enabled ? AllocatorSingleton.GetSolidBrush(this.enabledTextColor) : AllocatorSingleton.GetSolidBrush(this.disabledTextColor);
 
             // The text box starts after the image plus textOffset, so text never overlaps the
             // image; TextAlign only positions the text within that box.
             e.Graphics.DrawString(this.Text, this.Font, brush, new Rectangle(imageToDraw.Width + textOffset, 0, this.Width - imageToDraw.Width - textOffset, this.Height), sf);
             sf.Dispose();
-            allocator.ReturnSolidBrush(brush);
+            AllocatorSingleton.ReturnSolidBrush(brush);
         }
 
         protected override void OnMouseEnter(EventArgs e)

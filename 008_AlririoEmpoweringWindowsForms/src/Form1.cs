@@ -4,7 +4,7 @@ namespace Alririo.Empowering.Windows.Forms {
 	using System.Windows.Forms;
 
 	public class Form1 : Form {
-		private PictureBox pictureBox1;
+		private System.Windows.Forms.PictureBox pictureBox1;
 		///<summary>
 		/// Clean up any resources being used.
 		///</summary>

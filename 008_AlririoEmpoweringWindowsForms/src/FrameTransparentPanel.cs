@@ -187,7 +187,7 @@ namespace Alririo.Empowering.Windows.Forms
 		set
 		{
 			base.Owner = value;
-			Form frmOwner = value as Form;
+			FormEx frmOwner = value as FormEx;
 			if (frmOwner != null)
 			{
 				// The owner's PanelBottom is read once here. LocateFunctionBtn uses it to set the
@@ -1243,7 +1243,7 @@ namespace Alririo.Empowering.Windows.Forms
 			// While this flag is set, both OnPaint overloads return at once. Resizing buttons
 			// below cannot trigger half-laid-out paints.
 			m_bCaculateButton = true;
-			Form frmParent =  Owner as Form;
+			FormEx frmParent =  Owner as FormEx;
 			if (frmParent != null)
 			{
 				nPanelBottom = frmParent.PanelBottom;

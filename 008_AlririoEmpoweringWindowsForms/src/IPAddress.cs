@@ -9,11 +9,6 @@ using System.Runtime.CompilerServices;
 
 namespace Alririo.Empowering.Windows.Forms
 {
-    #region declaration
-    // used for edit change knowledge
-    public delegate void FieldChangedHandler(object sender, int fieldIndex, string fieldText);
-    #endregion
-
     [ToolboxBitmap(typeof(TextBox))]
     public class IPAddress : Control
     {
@@ -216,7 +211,7 @@ namespace Alririo.Empowering.Windows.Forms
             // Only the Aspire model uses the IPAddress* images; every other model uses the BG*
             // set. The bitmaps are static, so each new instance replaces them for all existing
             // instances.
-            if (Alririo.Empowering.Utilities.Common.AppearanceChange != Alririo.Empowering.Utilities.Common.ModelEnum.Aspire)
+            if (Common.AppearanceChange != Common.ModelEnum.Aspire)
             {
                 // init back images
                 backgroundNormal = Drawing.preRender(IPAddressRes.BGNormal);
@@ -326,7 +321,7 @@ namespace Alririo.Empowering.Windows.Forms
 
             // check the direction to ensure the index is out of range
             if ((direction == FocusChangedDirection.Next && index == field.Length - 1) ||
-                (direction == FocusChangedDirection.Prev && index == 0))
+                (direction == FocusChangedDirection.Previous && index == 0))
             {
                 // propagate to the outer handler
                 return false;

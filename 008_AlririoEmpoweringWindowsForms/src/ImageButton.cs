@@ -11,7 +11,7 @@ namespace Alririo.Empowering.Windows.Forms
     using System.Windows.Forms.Design;
 
     [ToolboxBitmap(typeof(Button))]
-    public class ImageButton : Button, IAlririoControl
+    public class ImageButton : System.Windows.Forms.Button, IAlririoControl
     {
         private AlririoButtonState m_stateWnd;
         private bool m_bStrechable;
@@ -122,6 +122,40 @@ namespace Alririo.Empowering.Windows.Forms
             // Setting Size raises SizeChanged, which calls back into this method. The second pass
             // computes the same size, so the handler does not loop.
             this.Size = empty;
+        }
+
+        /// <summary>
+        /// Returns the height needed when the caption wraps within nWidth. nWidth is reduced by
+        /// the image width and the gap before the text is measured.
+        /// </summary>
+        internal int MeasureSize(int nWidth)
+        {
+            Size sizeCale = new Size(0, 0);
+            Bitmap image = this.m_bmNormal ?? this.m_bmDisable ?? this.m_bmPress ?? this.m_bmHover;
+            if (image != null)
+            {
+                sizeCale.Height = image.Height;
+                nWidth = nWidth - image.Width - this.m_nImgTextDis;
+            }
+            if (this.m_bTextVisible && (base.Text.Length > 0))
+            {
+                Graphics graphics = this.CreateGraphics();
+                if (graphics == null)
+                {
+                    return 0;
+                }
+                StringFormat format = Drawing.GetStringFormat(ContentAlignment.MiddleLeft);
+                format.Trimming = StringTrimming.None;
+                Size sizeString = graphics.MeasureString(this.Text, base.Font, nWidth, format).ToSize();
+                sizeString.Height++;
+                if (sizeString.Height > sizeCale.Height)
+                {
+                    sizeCale.Height = sizeString.Height;
+                }
+                format.Dispose();
+                graphics.Dispose();
+            }
+            return sizeCale.Height;
         }
 
         private void ImageButton_FontChanged(object sender, EventArgs pea)

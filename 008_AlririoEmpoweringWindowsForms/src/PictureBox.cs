@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace Alririo.Empowering.Windows.Forms
 {
 	/// <summary>
-	/// Marked obsolete as an error, so any use of this type fails to compile.
+	/// Marked obsolete: System.Windows.Forms.PictureBox is preferred for new code.
 	/// </summary>
-	[Obsolete("Use System.Windows.Forms.PictureBox instead", true)]
+	[Obsolete("Use System.Windows.Forms.PictureBox instead")]
 	[ToolboxBitmap(typeof(PictureBox))]
 	public class PictureBox : System.Windows.Forms.PictureBox
 	{

@@ -103,17 +103,17 @@ namespace Alririo.Empowering.Windows.Forms
 			{
                 // A transparent background is imitated by filling with the parent's colour, so
                 // this needs a parent whenever BackColor is Transparent.
-                if ((brush = allocator.GetSolidBrush(this.Parent.BackColor)) != null)
+                if ((brush = Alririo.Empowering.Windows.Forms.Cache.AllocatorSingleton.GetSolidBrush(this.Parent.BackColor)) != null)
 				    e.Graphics.FillRectangle(brush, e.ClipRectangle);
 			}
 			else
 			{
-                if ((brush = allocator.GetSolidBrush(this.BackColor)) != null)
+                if ((brush = Alririo.Empowering.Windows.Forms.Cache.AllocatorSingleton.GetSolidBrush(this.BackColor)) != null)
 					e.Graphics.FillRectangle(brush, e.ClipRectangle);
 			}
 
             // The background brush goes back to the shared cache even when none was handed out.
-            allocator.ReturnSolidBrush(brush);
+            Alririo.Empowering.Windows.Forms.Cache.AllocatorSingleton.ReturnSolidBrush(brush);
 
 
 			if (Checked)
@@ -165,14 +165,14 @@ namespace Alririo.Empowering.Windows.Forms
 			e.Graphics.DrawImage(resultImg, 0, (Height - resultImg.Height) / 2, resultImg.Width, resultImg.Height);
             StringFormat stringFormat = Drawing.GetStringFormat(TextAlign);
 			// Text colour follows Enabled and uses the fixed colours, not ForeColor.
-			SolidBrush textBrush = this.Enabled ? allocator.GetSolidBrush(enabledTextColor) : allocator.GetSolidBrush(disabledTextColor);
+			SolidBrush textBrush = this.Enabled ? Alririo.Empowering.Windows.Forms.Cache.AllocatorSingleton.GetSolidBrush(enabledTextColor) : Alririo.Empowering.Windows.Forms.Cache.AllocatorSingleton.GetSolidBrush(disabledTextColor);
 			e.Graphics.DrawString(Text, Font, textBrush,
 			  new Rectangle(resultImg.Width + textOffset, 0, Width - resultImg.Width - textOffset, Height),
 			  stringFormat);
 			stringFormat.Dispose();
             
             /* Return solidBrush */
-            allocator.ReturnSolidBrush(textBrush);
+            Alririo.Empowering.Windows.Forms.Cache.AllocatorSingleton.ReturnSolidBrush(textBrush);
 		}
 
 		protected override void OnGotFocus(EventArgs e)

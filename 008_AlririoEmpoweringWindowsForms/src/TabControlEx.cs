@@ -10,7 +10,7 @@ namespace Alririo.Empowering.Windows.Forms
     /// Owner-drawn tab strip whose colours are chosen once per process from Common.AppearanceChange
     /// and cached in static fields, so every instance shares them.
     /// </summary>
-    public class TabControlEx : TabControl
+    public class TabControlEx : System.Windows.Forms.TabControl
     {
         private static System.Drawing.Color _tabControlBorder = Color.Empty;
         private static System.Drawing.Color _tabControlBackColor = Color.Empty;
@@ -209,7 +209,7 @@ namespace Alririo.Empowering.Windows.Forms
         /// </summary>
         private void TabControlEx_ControlAdded(object sender, ControlEventArgs e)
         {
-            TabPage addedPage = e.Control as TabPage;
+            System.Windows.Forms.TabPage addedPage = e.Control as System.Windows.Forms.TabPage;
             if (addedPage != null)
             {
                 addedPage.BackColor = tabFocused;
@@ -221,7 +221,7 @@ namespace Alririo.Empowering.Windows.Forms
         /// <summary>
         /// Hides the inherited property only to return the same collection.
         /// </summary>
-        public TabControl.TabPageCollection TabPages
+        public System.Windows.Forms.TabControl.TabPageCollection TabPages
         {
             get
             {
@@ -316,7 +316,7 @@ namespace Alririo.Empowering.Windows.Forms
             TextFormatFlags flags = TextFormatFlags.ExpandTabs | TextFormatFlags.HorizontalCenter | TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter;
             Rectangle tabTextArea = (Rectangle)GetTabRect(index);
             string tabName = TabPages[index].Text;
-            TabPage tabPage = TabPages[index];
+            System.Windows.Forms.TabPage tabPage = TabPages[index];
             // Draws an icon only when an ImageList exists and the page has an index or a key;
             // ImageIndex takes precedence over ImageKey.
             if ((ImageList != null) && !((tabPage.ImageIndex == -1) && string.IsNullOrEmpty(tabPage.ImageKey)))

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Alririo.Empowering.Windows.Desgin;
 
 namespace Alririo.Empowering.Windows.Forms
 {

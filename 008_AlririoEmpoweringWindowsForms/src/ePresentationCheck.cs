@@ -14,7 +14,7 @@ namespace Alririo.Empowering.Windows.Forms
     /// Use DisableImage get and set property to change the disable check image
     /// </summary>
     [Obsolete("Any One using this?, will remove in next release", false)]
-    public class ePresentationCheck : CheckBox
+    public class ePresentationCheck : System.Windows.Forms.CheckBox
     {
         /// <summary>
         /// Mouse status of check box
