@@ -11,6 +11,8 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
     using System.Reflection;
     using System.Resources;
     using System.Windows.Forms;
+    using Common = Alririo.Empowering.Framework.Shared.Common;
+    using Label = System.Windows.Forms.Label;
 
     public class CreatePasswordDialog : DialogTemplate
     {

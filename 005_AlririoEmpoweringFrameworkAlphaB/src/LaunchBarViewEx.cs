@@ -27,6 +27,9 @@ using log4net.Config;
 using System.Resources;
 using System.Reflection;
 using Alririo.Empowering.Framework.Host;
+using Alririo.Empowering.DrawingTools;
+using Common = Alririo.Empowering.Framework.Shared.Common;
+using PictureBox = System.Windows.Forms.PictureBox;
 
 namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 {
@@ -592,9 +595,9 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
                     this.SearchBar = new PictureBox();
                     this.SearchBar.TabStop = false;
                     this.SearchBar.Image = LaunchBarResources.SearchBarNonTransparent;
-                    SearchBar.Region = BitmapRegion.ConvertWithFullTransparent(
+                    SearchBar.Region = BitmapToRegion.ConvertWithFullTransparent(
                         (Bitmap)this.SearchBar.Image,
-                        BitmapRegion.TransparencyMode.ColorKeyTransparent);
+                        BitmapToRegion.TransparencyMode.ColorKeyTransparent);
                     this.SearchBar.Size = new System.Drawing.Size(95, 20);
                     // The search box sits 7 px left of the minimize button. Example with a 400 px
                     // image in Google mode: minimize at X 352, search box at (250, 27), text field
@@ -786,7 +789,9 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
                     // Once setup has completed, the animation switch is read per user; before that
                     // it comes from the machine key. If setup is complete and there is no
                     // current-user key, the GetValue call throws, and the same catch applies.
-                    object animationMode = (imgState == "IMAGE_STATE_COMPLETE" ? myKeyCU.GetValue("Animation", null) : myKeyLM.GetValue("Animation", null));
+                    // The machine's Animation value is the one WMIAlririoCheck writes under 2.0.
+                    RegistryKey animationKeyLM = Registry.LocalMachine.OpenSubKey(@"Software\Alririo\Empowering Technology 2.0\Framework", false);
+                    object animationMode = (imgState == "IMAGE_STATE_COMPLETE" ? myKeyCU.GetValue("Animation", null) : (animationKeyLM != null ? animationKeyLM.GetValue("Animation", null) : null));
                     if (keyvsta != null)
                     {
                         keyvsta.Close();
@@ -1824,7 +1829,7 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
         {
             // Icons can be dragged only in the Expose view state. PluginIconDrag then starts a
             // Move drag-and-drop that carries the plugin id.
-            if (e.Button == MouseButtons.Left && this.presenter.CurrentViewState == ViewState.Expose)
+            if (e.Button == MouseButtons.Left && this.presenter.CurrentViewState == ViewState.Masked)
             {
                 Size dragSize = System.Windows.Forms.SystemInformation.DragSize;
                 if ((dragSize.Width > Math.Abs((int)(mouseDownLocation.X - e.X)) || dragSize.Height > Math.Abs((int)(mouseDownLocation.Y - e.Y))))
@@ -1920,7 +1925,7 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
                     break;
                 case WM_ETFSWITCHSTATE:
                     // Ignored while the presenter reports the Shrink state.
-                    if (presenter.CurrentViewState != ViewState.Shrink)
+                    if (presenter.CurrentViewState != ViewState.Shrinked)
                     {
                         presenter.SwitchState();
                     }

@@ -6,6 +6,7 @@ using Alririo.Empowering.Windows.Forms;
 using Alririo.Empowering.Shared.UI;
 using Alririo.Empowering.Framework.Presenter;
 using Alririo.Empowering.Framework.Shared;
+using Common = Alririo.Empowering.Framework.Shared.Common;
 
 namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 {

@@ -126,7 +126,7 @@ namespace Alririo.Empowering.Framework.Host {
                 return null;
             }
         }
-        public UserControl AppPage {
+        public System.Windows.Forms.UserControl AppPage {
             get {
                 if (iPluginObject != null)
                     return iPluginObject.AppPage;

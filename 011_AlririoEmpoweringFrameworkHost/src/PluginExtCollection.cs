@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Alririo.Empowering.Windows.Forms;
 using Alririo.Empowering.Framework;
-using Alririo.Empowering.Windows.Forms.Form;
 
 namespace Alririo.Empowering.Framework.Host
 {

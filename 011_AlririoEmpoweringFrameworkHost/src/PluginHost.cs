@@ -286,6 +286,14 @@ namespace Alririo.Empowering.Framework.Host
         /// </summary>
         public Image GetIcon(string name)
         {
+            // Mono's registry gives the key names back in lower case.
+            foreach (string known in new string[] { "eAcoustics", "eDataSecurity", "eLock", "eNet", "ePerformance", "ePower", "ePresentation", "eRecovery", "eSettings", "Sample1", "Sample2" })
+            {
+                if (string.Compare(known, name, true) == 0)
+                {
+                    name = known;
+                }
+            }
             switch (name)
             {
                 case "eAcoustics":

@@ -12,8 +12,7 @@ namespace Alririo.Empowering.Framework.Launcher
 	{
 		#region const declaration
 		/// <summary>
-		/// The same path is read under HKLM for the machine flags and written under HKCU by the
-		/// launcher for the launch ID.
+		/// Read under HKLM for the machine flags.
 		/// </summary>
 		private const string ETFREG = "Software\\Alririo\\Empowering Technology 2.0\\Framework";
 		private const string DotNetREG = @"Software\Microsoft\.NETFramework\policy";

@@ -22,7 +22,7 @@ namespace Alririo.Empowering.Framework.Launcher
 	class Launcher
 	{
 		static readonly ILog ETFlogger = LogManager.GetLogger("LauncherLogger");
-		const string FrameworkRegKey = @"Software\Alririo\Empowering Technology 2.0\Framework";
+		const string FrameworkRegKey = @"Software\Alririo\Empowering Technology 2.5\Framework";
 
 		[STAThread]
 		private static void Main(string[] args)
