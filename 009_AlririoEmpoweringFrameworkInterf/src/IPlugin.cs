@@ -50,6 +50,10 @@ namespace Alririo.Empowering.Framework.Interface
         /// </summary>
         HasWidget,
         /// <summary>
+        /// The same feature as HasWidget, under the name the host reads.
+        /// </summary>
+        Widget = HasWidget,
+        /// <summary>
         /// The application need update.
         /// </summary>
         NeedUpdate,
@@ -60,7 +64,11 @@ namespace Alririo.Empowering.Framework.Interface
         /// <summary>
         /// The application wanna control main program how to close.
         /// </summary>
-        NeedCloseHandler
+        NeedCloseHandler,
+        /// <summary>
+        /// The application shows an icon in the system tray.
+        /// </summary>
+        SysTray
     }
 
     /// <summary>
@@ -137,7 +145,7 @@ namespace Alririo.Empowering.Framework.Interface
         /// Support page
         /// </summary>
 
-        UserControl AppPage { get; }
+        System.Windows.Forms.UserControl AppPage { get; }
 
 
         /// <summary>
