@@ -297,7 +297,7 @@ def layout(mf, files, srcs, root_sizes):
     return rect, types, kids
 
 
-def value(key, typ, text, mf, rect, types, rel):
+def value(key, typ, text, mf, rect, types, kids, rel):
     ctl, _, prop = key.rpartition('.')
     short = typ.split('.')[-1]
     r = rect.get(ctl) if ctl else None
@@ -325,7 +325,7 @@ def value(key, typ, text, mf, rect, types, rel):
         return full + asm, 'True' if prop in BOOL_TRUE or (prop == 'Multiline' and classify(types.get(ctl)) == 'big') else 'False'
     if short == 'int':
         if prop == 'TabIndex':
-            return full + asm, str(order_index(ctl))
+            return full + asm, str(next((ch.index(ctl) for ch in kids.values() if ctl in ch), 0))
         if prop == 'Width' and ctl and ctl not in rect:
             return full + asm, '200'
         return full + asm, str(INT_DEFAULT.get(prop, 0))
@@ -344,13 +344,6 @@ def value(key, typ, text, mf, rect, types, rel):
     if short == 'ContentAlignment':
         return full + asm, 'MiddleCenter' if classify(types.get(ctl)) in ('button', 'pic') or 'Image' in prop else 'MiddleLeft'
     return full + asm, ENUM_DEFAULT.get(short, '0')
-
-
-_order = {}
-
-
-def order_index(ctl):
-    return _order.get(ctl, 0)
 
 
 HEAD = '''<?xml version="1.0" encoding="utf-8"?>
@@ -398,10 +391,6 @@ def main(args):
         if not any(mf.where.startswith(f + os.sep) or mf.where == f for f in folders):
             continue
         rect, types, kids = ({}, {}, {}) if not forms.get(base) else layout(mf, forms[base], srcs, root_sizes)
-        _order.clear()
-        for p, ch in kids.items():
-            for i, c in enumerate(ch):
-                _order[c] = i
         rel = os.path.relpath(TOOLS, mf.where)
         out = [HEAD]
         keys = sorted(mf.entries)
@@ -423,7 +412,7 @@ def main(args):
                 typ = 'string'
             if key.endswith('.ClientSize') or key.endswith('$this.Size'):
                 typ = 'Size'
-            t, v = value(key, typ, text, mf, rect, types, rel)
+            t, v = value(key, typ, text, mf, rect, types, kids, rel)
             if t == 'string':
                 out.append('  <data name="%s" xml:space="preserve"><value>%s</value></data>\n' % (escape(key, {'"': '&quot;'}), escape(v)))
             else:
