@@ -239,7 +239,7 @@ def layout(mf, files, srcs, root_sizes):
         if k in ('other', 'box') and types.get(c, '').split('.')[-1] in root_sizes:
             return root_sizes[types[c].split('.')[-1]]
         return {'button': (max(75, tw), 23), 'check': (tw + 24, 20), 'label': (max(tw, 40), 16 * (t.count('\n') + 1) + 4),
-                'input': (160, 20), 'bar': (200, 23), 'pic': (32, 32), 'big': (0, 160), 'box': (0, 2 if 'line' in c.lower() else 60),
+                'input': (160, 20), 'bar': (200, 23), 'pic': (32, 32), 'big': (0, 160), 'box': (0, 2 if re.search('(?i)line|GroupBox', c + types.get(c, '')) else 60),
                 'tabs': (0, 200), 'page': (0, 170)}.get(k, (max(tw, 100), 24))
 
     def measure(c, maxw):
