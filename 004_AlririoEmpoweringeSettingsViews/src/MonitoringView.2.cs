@@ -1,11 +1,8 @@
 namespace Alririo.Empowering.eSettings.Views
 {
-    using Alririo.Empowering.Shared.Interfaces;
     using Alririo.Empowering.Shared.UI;
-    using Alririo.Empowering.Shared.UI.Interfaces;
     using Alririo.Empowering.eSettings.Interfaces;
     using Alririo.Empowering.eSettings.Interfaces.Monitor;
-    using Alririo.Empowering.eSettings.Views.Monitor;
     using Alririo.Empowering.Windows.Forms;
     using System;
     using System.ComponentModel;
@@ -15,7 +12,6 @@ namespace Alririo.Empowering.eSettings.Views
     using System.Timers;
     using System.Windows.Forms;
 
-    [ToolboxItem(true)]
     public partial class MonitoringView : Alririo.Empowering.Windows.Forms.UserControl, IMonitoringView, IView
     {
         /// <summary>

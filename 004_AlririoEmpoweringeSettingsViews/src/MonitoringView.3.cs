@@ -3,14 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Alririo.Empowering.eSettings.Interfaces;
 using Alririo.Empowering.eSettings.Interfaces.Monitor;
-using Alririo.Empowering.eSettings.Models;
-using Alririo.Empowering.eSettings.Commons;
-using Alririo.Empowering.eSettings.Views.Enums;
 using Alririo.Empowering.Shared.UI;
-using Alririo.Empowering.eSettings.Views.Event;
 using System.Drawing;
 using log4net;
-using Alririo.Empowering.eSettings.Interfaces.Common;
 using System.Text;
 using System.Drawing.Text;
 

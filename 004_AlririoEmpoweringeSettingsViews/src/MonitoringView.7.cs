@@ -1072,8 +1072,8 @@ namespace Alririo.Empowering.eSettings.Views
 
         private void tabMonitoring_TabPageChangedEvent(object sender, int index)
         {
-            if (TabPageChangedEvent != null)
-                TabPageChangedEvent(tabMonitoring.SelectedIndex == 4);
+            if (memoryUpdateHandler != null)
+                memoryUpdateHandler(tabMonitoring.SelectedIndex == 4);
         }
         #endregion
     }

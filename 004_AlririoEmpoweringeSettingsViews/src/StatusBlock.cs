@@ -13,7 +13,7 @@ namespace Alririo.Empowering.eSettings.Views
     {
         private System.Windows.Forms.PictureBox itemPic;
         private System.Windows.Forms.Label itemName;
-        private Alririo.Empowering.eSettings.Views.Template.IndicatorLabel indicatorLabel1;
+        private Alririo.Empowering.Shared.UI.IndicatorLabel indicatorLabel1;
 		private System.Drawing.Color normalColor = Color.FromArgb(76, 148, 77);
 		private System.Drawing.Color errorColor = Color.Red;
 
@@ -35,7 +35,7 @@ namespace Alririo.Empowering.eSettings.Views
         /// Forwarded to the indicator label with no copy kept here; the designer starts it at
         /// NORMAL.
         /// </summary>
-        public Template.IndicatorLabel.StateEnums State
+        public Alririo.Empowering.Shared.UI.IndicatorLabel.StateEnums State
         {
             get
             {
@@ -101,7 +101,7 @@ namespace Alririo.Empowering.eSettings.Views
 		{
             this.itemPic = new System.Windows.Forms.PictureBox();
             this.itemName = new System.Windows.Forms.Label();
-            this.indicatorLabel1 = new Alririo.Empowering.eSettings.Views.Template.IndicatorLabel();
+            this.indicatorLabel1 = new Alririo.Empowering.Shared.UI.IndicatorLabel();
             this.SuspendLayout();
             // 
             // itemPic
@@ -134,7 +134,7 @@ namespace Alririo.Empowering.eSettings.Views
             this.indicatorLabel1.Location = new System.Drawing.Point(56, 22);
             this.indicatorLabel1.Name = "indicatorLabel1";
             this.indicatorLabel1.Size = new System.Drawing.Size(81, 16);
-            this.indicatorLabel1.State = Alririo.Empowering.eSettings.Views.Template.IndicatorLabel.StateEnums.NORMAL;
+            this.indicatorLabel1.State = Alririo.Empowering.Shared.UI.IndicatorLabel.StateEnums.NORMAL;
             this.indicatorLabel1.TabIndex = 0;
             // 
             // StatusBlock

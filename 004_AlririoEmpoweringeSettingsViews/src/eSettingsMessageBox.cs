@@ -18,7 +18,7 @@ namespace Alririo.Empowering.eSettings.Views
     public class eSettingsMessageBox : DialogTemplate
     {
         private PictureBox pictureBox1;
-        private Label msg;
+        private System.Windows.Forms.Label msg;
         /// <summary>
         /// Required designer variable.
         /// </summary>

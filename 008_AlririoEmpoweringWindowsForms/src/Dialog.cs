@@ -140,6 +140,13 @@ namespace Alririo.Empowering.Windows.Forms
 
 		private System.ComponentModel.IContainer components = null;
 
+		/// <summary>
+		/// The caption buttons that dialogs built on this one name in their designer code. The
+		/// window's own caption (FixedDialog) already shows close, minimize and help, so these stay
+		/// hidden; they call the same callbacks.
+		/// </summary>
+		protected SysImgButton m_btnClose, m_btnMin, m_btnHelp;
+
 		#region Constructor
 		
 		public Dialog()
@@ -180,6 +187,17 @@ namespace Alririo.Empowering.Windows.Forms
 
 			// callback
 			this.HelpButtonClicked += new CancelEventHandler(this.OnBtnHelp);
+			this.m_btnClose = new SysImgButton();
+			this.m_btnClose.SysBtnType = SysImgButton.AlririoSysBtnType.TypeClose;
+			this.m_btnClose.Click += new EventHandler(this.OnBtnClose);
+			this.m_btnMin = new SysImgButton();
+			this.m_btnMin.SysBtnType = SysImgButton.AlririoSysBtnType.TypeMin;
+			this.m_btnMin.Click += new EventHandler(this.OnBtnMinimize);
+			this.m_btnHelp = new SysImgButton();
+			this.m_btnHelp.SysBtnType = SysImgButton.AlririoSysBtnType.TypeHelp;
+			this.m_btnHelp.Click += new EventHandler(this.OnBtnHelp);
+			this.m_btnClose.Visible = this.m_btnMin.Visible = this.m_btnHelp.Visible = false;
+			this.Controls.AddRange(new Control[] { this.m_btnClose, this.m_btnMin, this.m_btnHelp });
 
 			this.ResumeLayout(false);
 		}

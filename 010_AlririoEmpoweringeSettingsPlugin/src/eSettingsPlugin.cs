@@ -15,7 +15,7 @@ namespace Alririo.Empowering.eSettings.Plugin
 	using System.Runtime.InteropServices;
 	using System.Windows.Forms;
 	using View = Alririo.Empowering.eSettings.Views;
-	using Resources = Alririo.Empowering.eSettings.Plugin.Resources.eSettingsPluginResources;
+	using PluginResources = Alririo.Empowering.eSettings.Plugin.Resources.eSettingsPluginResources;
 	using System.Collections;
 	using System.Collections.Specialized;
 
@@ -78,7 +78,7 @@ namespace Alririo.Empowering.eSettings.Plugin
         private StringCollection versionCollection = null;
 
         // App tool tip
-        private string tooltip = Resources.ToolTip;
+        private string tooltip = PluginResources.ToolTip;
 
         // App ID
         private readonly int id = 8000;
@@ -214,32 +214,36 @@ namespace Alririo.Empowering.eSettings.Plugin
                             // minutes gives "1 Day 07 Mins".
                             if( upTime.Days > 0 )
                                 if( upTime.Days > 1 )
-                                    sb.Append( string.Format( "{0} {1} ", upTime.Days, Resources.Days ) );
+                                    sb.Append( string.Format( "{0} {1} ", upTime.Days, PluginResources.Days ) );
                                 else
-                                    sb.Append( string.Format( "{0} {1} ", upTime.Days, Resources.Day ) );
+                                    sb.Append( string.Format( "{0} {1} ", upTime.Days, PluginResources.Day ) );
 
                             // Hours are zero-padded to two digits, so 3 becomes "03".
                             if( upTime.Hours > 0 )
                                 if( upTime.Hours > 1 )
-                                    sb.Append( string.Format( "{0:00} {1} ", upTime.Hours, Resources.Hours ) );
+                                    sb.Append( string.Format( "{0:00} {1} ", upTime.Hours, PluginResources.Hours ) );
                                 else
-                                    sb.Append( string.Format( "{0:00} {1} ", upTime.Hours, Resources.Hour ) );
+                                    sb.Append( string.Format( "{0:00} {1} ", upTime.Hours, PluginResources.Hour ) );
 
                             // The minutes part has no trailing space because it is always the last
                             // part.
                             if( upTime.Minutes > 0 )
                                 if( upTime.Minutes > 1 )
-                                    sb.Append( string.Format( "{0:00} {1}", upTime.Minutes, Resources.Mins ) );
+                                    sb.Append( string.Format( "{0:00} {1}", upTime.Minutes, PluginResources.Mins ) );
                                 else
-                                    sb.Append( string.Format( "{0:00} {1}", upTime.Minutes, Resources.Min ) );
+                                    sb.Append( string.Format( "{0:00} {1}", upTime.Minutes, PluginResources.Min ) );
 
                             // The UpTime resource wraps the composed parts, for example "System
                             // has been up 2 Days 03 Hrs 05 Mins".
-                            tooltip = string.Format( Resources.UpTime, sb.ToString() );
+                            tooltip = string.Format( PluginResources.UpTime, sb.ToString() );
 
                             // The handler is invoked on this background thread, not the UI thread,
                             // so subscribers must marshal any control updates themselves.
-                            update( this, new EventArgs() );
+                            Framework.UpdateEventArgs args = new Framework.UpdateEventArgs();
+                            args.ID = id;
+                            args.UpdateObjects = new System.Collections.ObjectModel.Collection<Framework.Component>();
+                            args.UpdateObjects.Add( Framework.Component.Tooltip );
+                            update( this, args );
 
                             // Recover to minute interval
                             systemUptimeUpdaterInterval = systemUptimeUpdaterIntervalDefault;
@@ -353,7 +357,7 @@ namespace Alririo.Empowering.eSettings.Plugin
 		{
 			get 
 			{
-				return Resources.AppIcon;
+				return PluginResources.AppIcon;
 			}
 		}
 		#endregion
@@ -506,6 +510,29 @@ namespace Alririo.Empowering.eSettings.Plugin
 		#endregion // Privative properties
 
 		#region Privative methods
+
+		#region Implementation of IPlugIn.Ready
+		/// <summary>
+		/// The plug-in can be launched as soon as it is constructed.
+		/// </summary>
+		public bool Ready
+		{
+			get
+			{
+				return true;
+			}
+		}
+		#endregion
+
+		#region Implementation of IPlugIn.BarCloseHandler
+		/// <summary>
+		/// App's BarCloseHandler: eSettings does not ask for NeedCloseHandler.
+		/// </summary>
+		public void BarCloseHandler(object sender, EventArgs args)
+		{
+			// Nothing!
+		}
+		#endregion
 
 		#region Implementation of IPlugIn.ShowWidget
 		/// <summary>

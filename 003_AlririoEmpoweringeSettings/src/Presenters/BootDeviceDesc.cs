@@ -1,7 +1,7 @@
 using System;
 
 using Alririo.Empowering.eSettings.Interfaces.BootOption;
-using Resources = Alririo.Empowering.eSettings.Presenter.Resources;
+using BootResources = Alririo.Empowering.eSettings.Presenter.Resources;
 
 namespace Alririo.Empowering.eSettings.Presenters
 {
@@ -15,46 +15,46 @@ namespace Alririo.Empowering.eSettings.Presenters
             switch (devID)
             {
                 case BootDevice.Floppy:
-                    return Resources.BootOptionResources.FLOPPY;
+                    return BootResources.BootOptionResources.FLOPPY;
                 case BootDevice.HDD:
-                    return Resources.BootOptionResources.HDD;
+                    return BootResources.BootOptionResources.HDD;
                 case BootDevice.ODD:
-                    return Resources.BootOptionResources.ODD;
+                    return BootResources.BootOptionResources.ODD;
                 case BootDevice.SCSI:
-                    return Resources.BootOptionResources.SCSI;
+                    return BootResources.BootOptionResources.SCSI;
                 case BootDevice.D2D:
-                    return Resources.BootOptionResources.D2D;
+                    return BootResources.BootOptionResources.D2D;
                 case BootDevice.LS120:
-                    return Resources.BootOptionResources.LS120;
+                    return BootResources.BootOptionResources.LS120;
                 case BootDevice.PCMCIA:
-                    return Resources.BootOptionResources.PCMCIA;
+                    return BootResources.BootOptionResources.PCMCIA;
                 case BootDevice.NETBOOT:
-                    return Resources.BootOptionResources.NETBOOT;
+                    return BootResources.BootOptionResources.NETBOOT;
                 case BootDevice.ZIP:
-                    return Resources.BootOptionResources.ZIP;
+                    return BootResources.BootOptionResources.ZIP;
                 case BootDevice.CDROM1394:
-                    return Resources.BootOptionResources.CDROM1394;
+                    return BootResources.BootOptionResources.CDROM1394;
                 case BootDevice.USBHDD:
-                    return Resources.BootOptionResources.USBHDD;
+                    return BootResources.BootOptionResources.USBHDD;
                 case BootDevice.USBCDROM:
-                    return Resources.BootOptionResources.USBCDROM;
+                    return BootResources.BootOptionResources.USBCDROM;
                 case BootDevice.USBFLOPPY:
-                    return Resources.BootOptionResources.USBFLOPPY;
+                    return BootResources.BootOptionResources.USBFLOPPY;
                 case BootDevice.USBFLASH:
-                    return Resources.BootOptionResources.USBFLASH;
+                    return BootResources.BootOptionResources.USBFLASH;
                 case BootDevice.SECONDHDD:
-                    return Resources.BootOptionResources.SECONDHDD;
+                    return BootResources.BootOptionResources.SECONDHDD;
                 case BootDevice.USBZIP:
-                    return Resources.BootOptionResources.USBZIP;
+                    return BootResources.BootOptionResources.USBZIP;
                 case BootDevice.USBOTHER:
-                    return Resources.BootOptionResources.USBOTHER;
+                    return BootResources.BootOptionResources.USBOTHER;
                 case BootDevice.OTHER:
-                    return Resources.BootOptionResources.OTHER;
+                    return BootResources.BootOptionResources.OTHER;
                 // Any code without a case, including firmware bytes cast to BootDevice that match
                 // no listed member, falls back to the UNKNOWN string. This way every byte in the
                 // boot sequence still gets a list entry.
                 default:
-                    return Resources.BootOptionResources.UNKNOWN;
+                    return BootResources.BootOptionResources.UNKNOWN;
             }
         }
     }
