@@ -357,10 +357,12 @@ HEAD = '''<?xml version="1.0" encoding="utf-8"?>
 
 def placeholders():
     png = os.path.join(TOOLS, 'placeholder.png')
-    if not os.path.exists(png):  # 16x16, fully transparent
+    if not os.path.exists(png):  # 64x64 opaque grey (wide enough for the launch bar's cut at x=60); its
+        # white top-left pixel is the colour key, so colour-keyed regions made from it are not empty
         chunk = lambda t, d: struct.pack('>I', len(d)) + t + d + struct.pack('>I', zlib.crc32(t + d))
-        raw = b''.join(b'\0' + b'\0' * 64 for _ in range(16))
-        open(png, 'wb').write(b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', 16, 16, 8, 6, 0, 0, 0))
+        grey = b'\xd4\xd0\xc8\xff'
+        raw = b''.join(b'\0' + (b'\xff' * 4 if y == 0 else grey) + grey * 63 for y in range(64))
+        open(png, 'wb').write(b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', 64, 64, 8, 6, 0, 0, 0))
                               + chunk(b'IDAT', zlib.compress(raw)) + chunk(b'IEND', b''))
     ico = os.path.join(TOOLS, 'placeholder.ico')
     if not os.path.exists(ico):  # 16x16 32-bit, transparent, classic BMP form
