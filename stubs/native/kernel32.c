@@ -122,3 +122,6 @@ int GetVolumeInformation(const char *root, char *volumeName, uint32_t volumeName
     if (fsName && fsNameSize) snprintf(fsName, fsNameSize, "%s", fstype);
     return 1;
 }
+
+/* The control library's copy of bitmap bits: the real thing. */
+void RtlMoveMemory(void *dest, const void *src, size_t length) { memmove(dest, src, length); }

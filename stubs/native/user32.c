@@ -18,3 +18,12 @@ intptr_t SendMessage(HWND h, uint32_t msg, intptr_t w, intptr_t l) { return 0; }
 int ReleaseCapture(void) { return 1; }
 HWND GetWindow(HWND h, uint32_t cmd) { return 0; }
 int InvalidateRect(HWND h, const void *rect, int erase) { return 1; }
+/* The control library's calls: there are no window device contexts, carets or layered windows to
+   give, so nothing is drawn through them. */
+void *GetDC(HWND h) { return 0; }
+void *GetWindowDC(HWND h) { return 0; }
+int ReleaseDC(HWND h, void *hdc) { return 0; }
+int CreateCaret(HWND h, void *bitmap, int width, int height) { return 0; }
+int ShowCaret(HWND h) { return 0; }
+int HideCaret(HWND h) { return 0; }
+int UpdateLayeredWindow(HWND h, void *dst, void *pos, void *size, void *src, void *srcpos, uint32_t key, void *blend, uint32_t flags) { return 0; }
