@@ -35,10 +35,11 @@ namespace Alririo.Empowering.Windows.Forms
 		{
             // The resource keys use an underscore, so the Chinese parent cultures are rewritten
             // from "zh-CHT"/"zh-CHS" to "zh_CHT"/"zh_CHS" to match the "{ID}_{culture}" key built
-            // in getLocalizedText.
+            // in getLocalizedText. Norwegian (nb-NO) has the parent "nb"; its texts are keyed "no".
             culture = System.Threading.Thread.CurrentThread.CurrentCulture.Parent.Name;
             if (culture.Equals("zh-CHT")) culture = "zh_CHT";
             else if (culture.Equals("zh-CHS")) culture = "zh_CHS"; 
+            else if (culture.Equals("nb")) culture = "no";
 			InitializeComponent();
 			
 			m_btn1.Click += new EventHandler( this.Btn_Click);
