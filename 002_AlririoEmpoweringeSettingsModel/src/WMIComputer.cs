@@ -6,7 +6,6 @@ using Alririo.Empowering.eSettings.Model.Interfaces.Computer;
 using Alririo.Empowering.eSettings.Model.Providers;
 using Alririo.Empowering.eSettings.Model.Helpers;
 using System.IO;
-using Alririo.Empowering.eSettings.Providers;
 
 namespace Alririo.Empowering.eSettings.Model
 {
@@ -462,8 +461,16 @@ namespace Alririo.Empowering.eSettings.Model
             // Reading Features here waits on featuresLock, which is already set before any worker
             // is started.
             bios.BypassAssetTag = Features.BypassAssetTag;
-            smbios = new WmiSmbios();
-            ReadyFlags.Add(IsReady.SMBIOS);
+            // A machine whose BIOS gives no SMBIOS table leaves smbios null and the flag unset.
+            try
+            {
+                smbios = new WmiSmbios();
+                ReadyFlags.Add(IsReady.SMBIOS);
+            }
+            catch (System.Management.ManagementException e)
+            {
+                logger.Error(e.ToString());
+            }
             lock (readyCountLock) { InitReadyCount += 1; }
         }
 
@@ -539,7 +546,7 @@ namespace Alririo.Empowering.eSettings.Model
         public void initSensors()
         {
             // Not one of the nine counted workers; it runs on whichever thread first reads
-            // Sensors, and its finally block adds one extra step to InitReadyCount.
+            // Sensors and adds no step to InitReadyCount.
             try
             {
                 // can throw an exception when initializing
@@ -587,13 +594,9 @@ namespace Alririo.Empowering.eSettings.Model
             }
             finally
             {
-                // Runs on every path, so the SENSOR flag and one count step are added even when no
-                // sensor type could be created.
+                // Runs on every path, so the SENSOR flag is added even when no sensor type could
+                // be created.
                 ReadyFlags.Add(IsReady.SENSOR);
-                // Because this adds a step beyond the nine workers, the setter can match
-                // initThreadCount early or be passed over; each further null read of Sensors adds
-                // another step.
-                lock (readyCountLock) { InitReadyCount += 1; }
             }
         }
 
@@ -628,7 +631,7 @@ namespace Alririo.Empowering.eSettings.Model
                 // event, carrying UNKNOWN instead of being dropped.
                 UpdateEventArgs retargs = null;
 
-                switch (e.IsReady)
+                switch (e.Type)
                 {
                     case IsReady.AUDIO: retargs = new UpdateEventArgs(UpdatedItem.AUDIO); break;
                     case IsReady.BIOS: retargs = new UpdateEventArgs(UpdatedItem.BIOS); break;
@@ -837,8 +840,7 @@ namespace Alririo.Empowering.eSettings.Model
                 if (sensors == null)
                 {
                     logger.Info("Sensor is null, calling initSensor");
-                    // Each call while sensors stays null retries every sensor type and adds
-                    // another SENSOR flag and count step.
+                    // Each call while sensors stays null retries every sensor type.
                     initSensors();
                 }
             }

@@ -5,13 +5,27 @@ using System.IO;
 
 namespace System.Management
 {
-    internal static class Machine
+    internal static partial class Machine
     {
         delegate IEnumerable<IDictionary<string, object>> Provider();
 
         static readonly Dictionary<string, Provider> Providers = new Dictionary<string, Provider>(StringComparer.OrdinalIgnoreCase)
         {
             { "Win32_ComputerSystem", ComputerSystem },
+            { "Win32_ComputerSystemProduct", ComputerSystemProduct },
+            { "Win32_OperatingSystem", OperatingSystem },
+            { "Win32_BIOS", Bios },
+            { "Win32_CDROMDrive", CDROMDrives },
+            { "Win32_DiskDrive", DiskDrives },
+            { "Win32_SerialPort", SerialPorts },
+            { "Win32_ParallelPort", ParallelPorts },
+            { "Win32_InfraredDevice", None },
+            { "Win32_POTSModem", None },
+            { "Win32_SoundDevice", SoundDevices },
+            { "Win32_VideoController", VideoControllers },
+            { "Win32_Battery", Batteries },
+            { "MSSmBios_RawSMBiosTables", RawSMBiosTables },
+            { "BiosSettings", BiosSettings },
         };
 
         internal static IEnumerable<IDictionary<string, object>> Rows(string wmiClass)

@@ -33,9 +33,48 @@ namespace System.Management
         }
     }
 
-    public class ManagementObject : ManagementBaseObject
+    public class ManagementObject : ManagementBaseObject, IDisposable
     {
+        readonly ManagementPath path;
+
         internal ManagementObject(IDictionary<string, object> properties) : base(properties) { }
+
+        public ManagementObject(ManagementScope scope, ManagementPath path, ObjectGetOptions options)
+            : base(new Dictionary<string, object>())
+        {
+            this.path = path;
+        }
+
+        static readonly Regex KeyPath = new Regex(@"^\s*(?<cls>\w+)\.(?<key>\w+)\s*=\s*['""](?<val>[^'""]*)['""]\s*$");
+
+        /// <summary>Reads the instance the path names ("Class.Key='value'").</summary>
+        public void Get()
+        {
+            Match m = KeyPath.Match(path.Path);
+            if (!m.Success)
+                throw new ManagementException("Invalid object path");
+            foreach (IDictionary<string, object> row in Machine.Rows(m.Groups["cls"].Value))
+            {
+                object v;
+                row.TryGetValue(m.Groups["key"].Value, out v);
+                if (string.Equals(Convert.ToString(v), m.Groups["val"].Value, StringComparison.OrdinalIgnoreCase))
+                {
+                    Properties.Clear();
+                    foreach (KeyValuePair<string, object> p in row)
+                        Properties[p.Key] = p.Value;
+                    return;
+                }
+            }
+            throw new ManagementException("Not found");
+        }
+
+        /// <summary>Runs a method of the instance's class; returns its ReturnValue.</summary>
+        public object InvokeMethod(string methodName, object[] args)
+        {
+            return Machine.Invoke(KeyPath.Match(path.Path).Groups["cls"].Value, methodName, args);
+        }
+
+        public void Dispose() { }
     }
 
     public class ManagementObjectCollection : IEnumerable, IDisposable

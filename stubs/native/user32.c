@@ -27,3 +27,5 @@ int CreateCaret(HWND h, void *bitmap, int width, int height) { return 0; }
 int ShowCaret(HWND h) { return 0; }
 int HideCaret(HWND h) { return 0; }
 int UpdateLayeredWindow(HWND h, void *dst, void *pos, void *size, void *src, void *srcpos, uint32_t key, void *blend, uint32_t flags) { return 0; }
+/* System metrics the eSettings model asks: not a Media Center (87) or Tablet PC (86) edition. */
+int GetSystemMetrics(int index) { return 0; }

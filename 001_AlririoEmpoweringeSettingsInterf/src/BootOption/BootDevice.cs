@@ -7,7 +7,7 @@ namespace Alririo.Empowering.eSettings.Interfaces.BootOption
     /// </summary>
     public enum BootDevice : byte
     {
-        FLOPPY          = 0,
+        Floppy          = 0,
         HDD             = 1,
         ODD             = 2,
         SCSI            = 3,

@@ -9,10 +9,10 @@ namespace Alririo.Empowering.eSettings.Interfaces.Main
     /// </summary>
     public enum ESettingsPage
     {
-        BOOT,
-        MONITORING,
-        SECURITY,
-        SYSTEMINFO
+        BootOption,
+        Monitoring,
+        BiosPassword,
+        SystemInfo
     }
 
     /// <summary>

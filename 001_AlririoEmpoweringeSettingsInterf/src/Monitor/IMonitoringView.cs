@@ -7,7 +7,7 @@ namespace Alririo.Empowering.eSettings.Interfaces.Monitor
         #region Summary Page
 
         /// <summary>
-        /// Each summary value is only NORMAL or ERROR, with no separate unknown state.
+        /// Each summary value is only Normal or Error (UnAvailable is Error), with no separate unknown state.
         /// </summary>
         State SummaryTemperature { get; set; }
         State SummaryFanSpeed { get; set; }

@@ -1,11 +1,12 @@
 namespace Alririo.Empowering.eSettings.Interfaces.Monitor
 {
     /// <summary>
-    /// Only two states exist, so anything not NORMAL is shown as ERROR.
+    /// Only two states exist, so anything not Normal (UnAvailable too) is shown as Error.
     /// </summary>
     public enum State
     {
-        NORMAL,
-        ERROR
+        Normal,
+        Error,
+        UnAvailable = Error
     }
 }

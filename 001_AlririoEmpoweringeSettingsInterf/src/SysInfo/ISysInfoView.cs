@@ -9,13 +9,13 @@ namespace Alririo.Empowering.eSettings.Interfaces.SysInfo
 
     public enum SysInfoPages
     {
-        SUMMARY,
-        PROCESSOR,
-        MEMORY,
-        MOTHERBOARDANDBIOS,
-        VIDEO,
-        AUDIO,
-        NETWORK
+        Summary,
+        ProcessorPage,
+        MemoryPage,
+        MbBios,
+        VideoPage,
+        AudioPage,
+        NetworkPage
     }
 
     public interface ISysInfoView : IView

@@ -1,5 +1,4 @@
 using System.Management;
-using Alririo.Commons;
 using log4net;
 
 namespace Alririo.Empowering.eSettings.Model.Helpers

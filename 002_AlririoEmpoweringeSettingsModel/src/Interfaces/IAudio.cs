@@ -1,7 +1,6 @@
 using System;
 using System.Management;
 using Alririo.Empowering.eSettings.Model.Interfaces;
-using Alririo.Empowering.eSettings.Model.Providers.WindowsXP;
 using Alririo.Empowering.eSettings.Model.Providers.WMIDefinitions;
 using Alririo.Empowering.eSettings.Model.Providers;
 

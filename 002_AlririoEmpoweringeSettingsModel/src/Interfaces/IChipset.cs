@@ -1,7 +1,5 @@
 using System;
 using Alririo.Empowering.eSettings.Model.Providers;
-using Alririo.Empowering.eSettings.Model.Providers.WindowsXP;
-using Alririo.Empowering.eSettings.Model.Providers.Constants;
 
 namespace Alririo.Empowering.eSettings.Model.Interfaces
 {

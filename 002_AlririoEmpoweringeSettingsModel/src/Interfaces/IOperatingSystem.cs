@@ -1,7 +1,6 @@
 using System;
 using Alririo.Empowering.eSettings.Model.Providers;
 using System.Management;
-using Alririo.Empowering.eSettings.Model.Providers.WindowsXP;
 
 namespace Alririo.Empowering.eSettings.Model.Interfaces
 {

@@ -1,6 +1,5 @@
 using System;
 using Alririo.Empowering.eSettings.Model.Interfaces;
-using Alririo.Empowering.eSettings.Model.Providers.WindowsXP;
 using Alririo.Empowering.eSettings.Model.Providers;
 using Alririo.Empowering.eSettings.Model.Providers.WMIDefinitions;
 

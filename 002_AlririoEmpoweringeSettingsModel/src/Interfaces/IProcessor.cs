@@ -1,8 +1,6 @@
 using System;
 using Alririo.Empowering.eSettings.Model.Providers;
-using Alririo.Empowering.eSettings.Model.Providers.WindowsXP;
 using Alririo.Empowering.eSettings.Model.SMBiosData;
-using Alririo.Empowering.eSettings.Model.Providers.Constants;
 
 namespace Alririo.Empowering.eSettings.Model.Interfaces
 {

@@ -4,7 +4,6 @@ using Alririo.Empowering.eSettings.Model.Interfaces;
 using System.Management;
 using Alririo.Empowering.eSettings.Model.Interfaces.Computer;
 using Alririo.Empowering.eSettings.Model.Providers.WMIDefinitions;
-using Alririo.Empowering.eSettings.Model.Providers.WindowsXP;
 
 
 namespace Alririo.Empowering.eSettings.Model.Interfaces

@@ -2,7 +2,6 @@ using System;
 using System.Management;
 using Alririo.Empowering.eSettings.Model.Providers;
 using Alririo.Empowering.eSettings.Model.Interfaces;
-using Alririo.Empowering.eSettings.Model.Providers.WindowsXP;
 using Alririo.Empowering.eSettings.Model.Providers.WMIDefinitions;
 
 namespace Alririo.Empowering.eSettings.Model.Interfaces

@@ -5,7 +5,6 @@ using Alririo.Empowering.eSettings.Model.Helpers;
 using log4net;
 using System.Management;
 using System.Text;
-using Alririo.Commons;
 
 namespace Alririo.Empowering.eSettings.Model.Providers
 {
@@ -139,9 +138,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
             // The table starts with a 4-byte row count, followed by fixed-size rows, so rows begin
             // at offset 4.
             Int32 buffnum = Marshal.ReadInt32(buffer);
-            // Casting the pointer to Int32 truncates addresses above 32 bits, so this arithmetic
-            // holds only in a 32-bit process.
-            int nextRow = 4 + (Int32)buffer;
+            long nextRow = 4 + (long)buffer;
             NativeMethods.IpHelper.MIB_IFROW[] row = new NativeMethods.IpHelper.MIB_IFROW[buffnum];
             ASCIIEncoding enc = new ASCIIEncoding();
 

@@ -4,6 +4,7 @@ using System.Threading;
 using System.Runtime.CompilerServices;
 using Alririo.Empowering.eSettings.Model.Interfaces;
 using log4net;
+using Computer = Alririo.Empowering.eSettings.Model.Interfaces.Computer;
 
 namespace Alririo.Empowering.eSettings.Model.Providers
 {

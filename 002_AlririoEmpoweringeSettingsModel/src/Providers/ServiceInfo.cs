@@ -81,8 +81,18 @@ namespace Alririo.Empowering.eSettings.Model.Providers
         {
             // Driver services come from GetDevices and Win32 services from GetServices; WMI is
             // looked up in the second list, the port drivers in the first.
-            ServiceController[] devSvcs = ServiceController.GetDevices();
-            ServiceController[] svcs = ServiceController.GetServices();
+            // A system without a service manager to ask (Mono on Linux) has none of these services.
+            ServiceController[] devSvcs = new ServiceController[0];
+            ServiceController[] svcs = new ServiceController[0];
+            try
+            {
+                devSvcs = ServiceController.GetDevices();
+                svcs = ServiceController.GetServices();
+            }
+            catch (NotImplementedException e)
+            {
+                logger.Error(string.Format("Services: {0}", e.Message));
+            }
             try
             {
                 foreach (ServiceController sc in svcs)

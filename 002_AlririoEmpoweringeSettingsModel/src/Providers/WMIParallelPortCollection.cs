@@ -30,7 +30,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                 // A missing StatusInfo maps to Unknown and a missing Status to an empty string, so
                 // neither is null in the added port.
                 if(parallelPort["StatusInfo"]!=null)
-                    st=WMIDefinitions.GetStatusInfo(parallelPort["StatusInfo"].ToString());
+                    st=WMIDefinitions.WMIStatus.GetStatusInfo(parallelPort["StatusInfo"].ToString());
                 else
                     st=WMIDefinitions.StatusInfo.Unknown;
                 this.Add(new WMIParallelPort(

@@ -35,7 +35,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                     s = "";
 
                 if (serialPort["StatusInfo"] != null)
-                   statusInfo=WMIDefinitions.GetStatusInfo(serialPort["StatusInfo"].ToString());
+                   statusInfo=WMIDefinitions.WMIStatus.GetStatusInfo(serialPort["StatusInfo"].ToString());
                 else
                    statusInfo=WMIDefinitions.StatusInfo.Unknown;
                 

@@ -3,11 +3,8 @@ using System;
 using Alririo.Empowering.eSettings.Model;
 using Alririo.Empowering.eSettings.Devices;
 using Alririo.Empowering.eSettings.Model.Providers;
-using Alririo.Empowering.eSettings.Model.Providers.WindowsXP;
 using Alririo.Empowering.eSettings.Model.Interfaces;
 using Alririo.Empowering.eSettings.Model.Interfaces.Computer;
-using Alririo.Empowering.eSettings.Model.Interfaces.Computer.ETM;
-using Alririo.Empowering.eSettings.Model.Interfaces.Computer.Thermius;
 
 namespace Alririo.Empowering.eSettings.Model.Interfaces.Computer
 {
@@ -145,6 +142,31 @@ namespace Alririo.Empowering.eSettings.Model.Interfaces.Computer
 		BLUETOOTH = 17,
 		WebCam = 18,
 		Battery = 19,
+
+		/// <summary>
+		/// The names the presenters and the plug-in use for the flags above.
+		/// </summary>
+		HasComputerData = Computer,
+		HasAudioInfo = AUDIO,
+		HasVideoInfo = VIDEO,
+		HasMBData = MOTHERBOARD,
+		HasBiosData = BIOS,
+		HasProcessorData = PROCESSOR,
+		OS = OPERATINGSYSTEM,
+		HasNetworkInfo = NETWORK,
+		NetworkDevices = NETWORK,
+		DriveHDDInfo = HDD,
+		DriveODDInfo = ODD,
+		DriveSerialInfo = SERIAL,
+		DriveParallelInfo = PARALLEL,
+		DriveSirInfo = INFRARED,
+		SensorDll = SENSOR,
+		HasModemInfo = MODEM,
+		HasSMBIOSData = SMBIOS,
+		HasSMBIOSManufactureData = SMBIOS,
+		HasBTData = BLUETOOTH,
+		HasWebCamInfo = WebCam,
+		HasBatteryInfo = Battery,
 	}
 
 	/// <summary>

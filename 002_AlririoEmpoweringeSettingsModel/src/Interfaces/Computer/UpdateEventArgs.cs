@@ -14,7 +14,7 @@ namespace Alririo.Empowering.eSettings.Model.Interfaces.Computer
 			m_Item=item;
 		}
 		
-		public UpdatedItem	Item
+		public UpdatedItem	Updated
 		{
 			get {return m_Item;} 
 		}
@@ -85,6 +85,20 @@ namespace Alririo.Empowering.eSettings.Model.Interfaces.Computer
 		/// treat it as a failure.
 		/// </summary>
 		UNKNOWN = 24,/*for unsupprted device*/
+
+		/// <summary>
+		/// The names the presenters use for the items above.
+		/// </summary>
+		HardWareInfo = ALLDATA,
+		ModelNumberUpdate = MOTHERBOARD,
+		NetworkUpdated = NETWORK,
+		ModemUpdated = MODEM,
+		VideoUpdated = VIDEO,
+		AudioUpdated = AUDIO,
+		PCDeviceUpdated = BLUETOOTH,
+		CPUInfoUpdated = PROCESSOR,
+		HardwareSensor = ALLSENSOR,
+		NetFamily = NETWORKPERF,
     }
 	#endregion
 

@@ -1,0 +1,42 @@
+using System;
+using System.Management;
+using Alririo.Empowering.eSettings.Model.Interfaces;
+using Alririo.Empowering.eSettings.Model.Providers.WMIDefinitions;
+
+namespace Alririo.Empowering.eSettings.Model.Providers
+{
+    /// <summary>
+    /// Display adapters, kept current by a watcher on Win32_VideoController while WatcherEnable
+    /// is set.
+    /// </summary>
+    public class WMIVideoCollection : VideoCollection
+    {
+        public WMIVideoCollection() : base()
+        {
+            load();
+            watcher = new ManagementEventWatcher(new WqlEventQuery("Select * from __InstanceOperationEvent WITHIN 5 "
+                + "WHERE TargetInstance ISA \"Win32_VideoController\""));
+            watcher.EventArrived += new EventArrivedEventHandler(watcher_EventArrived);
+        }
+
+        private void load()
+        {
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_VideoController"))
+                foreach (ManagementObject mo in searcher.Get())
+                    Add(new WMIVideo(Convert.ToString(mo["Name"]), (int)Convert.ToUInt32(mo["AdapterRAM"]),
+                        Convert.ToInt32(mo["CurrentHorizontalResolution"]), Convert.ToInt32(mo["CurrentVerticalResolution"]),
+                        Convert.ToInt32(mo["CurrentBitsPerPixel"]), Convert.ToString(mo["Status"]),
+                        WMIStatus.GetStatusInfo(Convert.ToString(mo["StatusInfo"]))));
+        }
+
+        private void watcher_EventArrived(object sender, EventArrivedEventArgs e)
+        {
+            lock (this)
+            {
+                Clear();
+                load();
+            }
+            Update();
+        }
+    }
+}
