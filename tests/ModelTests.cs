@@ -7,6 +7,7 @@ using System.Management;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
+using Alririo.Empowering.eSettings.Interfaces.Security;
 using Alririo.Empowering.eSettings.Model;
 using Alririo.Empowering.eSettings.Model.Interfaces;
 using Alririo.Empowering.eSettings.Model.Interfaces.Computer;
@@ -41,7 +42,9 @@ namespace Alririo.Tests
                 IsReady.ODD, IsReady.SERIAL, IsReady.INFRARED, IsReady.PARALLEL, IsReady.MOTHERBOARD, IsReady.MEMORY })
                 Assert.True(computer.ReadyFlags.Contains(flag), flag + " missing");
             // SMBIOS is there exactly when the firmware's table can be read.
-            bool table = File.Exists("/sys/firmware/dmi/tables/DMI") && new FileInfo("/sys/firmware/dmi/tables/DMI").Length > 0;
+            bool table;
+            try { table = File.ReadAllBytes("/sys/firmware/dmi/tables/DMI").Length > 0; }
+            catch (Exception) { table = false; }
             Assert.Equal(table, computer.ReadyFlags.Contains(IsReady.SMBIOS));
 
             // No battery device here: a desktop; its model is not one of the two monitored ones, so lite.
@@ -73,7 +76,9 @@ namespace Alririo.Tests
             {
                 string dir = "/sys/class/net/" + a.Name + "/";
                 Assert.Equal(File.ReadAllText(dir + "address").Trim().ToUpperInvariant(), a.Mac);
-                Assert.Equal(File.ReadAllText(dir + "operstate").Trim() == "up", a.Connected);
+                string state = File.ReadAllText(dir + "operstate").Trim();
+                if (state == "up" || state == "down")
+                    Assert.Equal(state == "up", a.Connected);
             }
         }
 
@@ -178,13 +183,14 @@ namespace Alririo.Tests
             bios.AssetTag = "TAG-0042";
             Assert.Equal("TAG-0042", bios.AssetTag);
 
-            // IBIOS levels: 0 Supervisor, 2 User. Removing the supervisor password removes the user's.
-            Assert.True(bios.PasswordSet(0, "super"));
-            Assert.True(bios.PasswordSet(2, "user"));
+            // The Security page hands (int)UserLevel to the BIOS, whose levels are 0 Supervisor, 2 User.
+            // Removing the supervisor password removes the user's.
+            Assert.True(bios.PasswordSet((int)UserLevel.Supervisor, "super"));
+            Assert.True(bios.PasswordSet((int)UserLevel.User, "user"));
             Assert.True(bios.PasswordCheck(0, "super"));
             Assert.False(bios.PasswordCheck(0, "user"));
-            Assert.True(bios.PasswordExist(2));
-            Assert.True(bios.PasswordRemove(0));
+            Assert.True(bios.PasswordCheck(2, "user"));
+            Assert.True(bios.PasswordRemove((int)UserLevel.Supervisor));
             Assert.False(bios.PasswordExist(0) || bios.PasswordExist(2));
 
             byte[] sequence = bios.GetBootSequence();

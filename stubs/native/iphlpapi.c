@@ -101,7 +101,7 @@ static uint32_t mac(const char *name, uint8_t *addr)
     if (!read_str(name, "address", buf, sizeof buf)) return 0;
     n = sscanf(buf, "%x:%x:%x:%x:%x:%x:%x:%x", &b[0], &b[1], &b[2], &b[3], &b[4], &b[5], &b[6], &b[7]);
     for (int i = 0; i < n; i++) addr[i] = b[i];
-    return n == 6 && (b[0] | b[1] | b[2] | b[3] | b[4] | b[5]) ? 6 : 0;
+    return n == 6 ? 6 : 0;
 }
 
 uint32_t GetIfTable(void *table, uint32_t *size, int order)
