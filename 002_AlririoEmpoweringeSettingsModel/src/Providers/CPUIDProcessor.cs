@@ -251,19 +251,19 @@ namespace Alririo.Empowering.eSettings.Model.Providers
 					break;
 				case 0x0a:
 					// L1 Cache:
-					l1instr.Valid     = true;
-					l1instr.Type      = Cache.CacheTypeEnums.DATA;
-					l1instr.Size      = 8*1024;
-					l1instr.Nways     = 2;
-					l1instr.LineSize = 32;
+					l1data.Valid    = true;
+					l1data.Type     = Cache.CacheTypeEnums.DATA;
+					l1data.Size     = 8*1024;
+					l1data.Nways    = 2;
+					l1data.LineSize = 32;
 					break;
 				case 0x0c:
 					// L1 Cache:
-					l1instr.Valid     = true;
-					l1instr.Type      = Cache.CacheTypeEnums.DATA;
-					l1instr.Size      = 16*1024;
-					l1instr.Nways     = 4;
-					l1instr.LineSize = 32;
+					l1data.Valid    = true;
+					l1data.Type     = Cache.CacheTypeEnums.DATA;
+					l1data.Size     = 16*1024;
+					l1data.Nways    = 4;
+					l1data.LineSize = 32;
 					break;
 				case 0x22:
 					// L3 Cache:

@@ -87,6 +87,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                 initialize();
                 updateTemperatureReading();
                 updateTachoReading();
+                enabled = true;
                 logger.Info("Workaround end");
             }
             else

@@ -22,7 +22,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
         /// The WMI namespace that holds MSSmBios_RawSMBiosTables; it is not the default root\cimv2
         /// namespace.
         /// </summary>
-        private readonly string wmiScope = @"\\root\WMI";
+        private readonly string wmiScope = @"\\.\root\WMI";
         /// <summary>
         /// Byte offsets inside each structure header: type at 0, length at 1, and a 16-bit handle
         /// at 2 and 3.
