@@ -18,8 +18,10 @@ namespace Alririo.Tests
 {
     /// <summary>
     /// The eSettings hardware model (002) as the plug-in gets it, ComputerSingleton.Computer, on
-    /// this machine; and its parsers on input the test makes.
+    /// this machine; and its parsers on input the test makes. Serialised with the other tests of
+    /// shared machine state (the registry, the BIOS settings device).
     /// </summary>
+    [Collection("registry")]
     public class ModelTests
     {
         /// <summary>The computer once every worker has reported (IsReady.Computer).</summary>
