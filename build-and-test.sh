@@ -6,5 +6,6 @@ dotnet build Alririo.sln -nologo -v q
 scratch=$(mktemp -d)
 trap 'rm -rf "$scratch"' EXIT
 mkdir -p "$scratch/home" "$scratch/registry"
+HOME="$scratch/home" MONO_REGISTRY_PATH="$scratch/registry" bash setup.sh
 xvfb-run -a dotnet test Alririo.sln --no-build -nologo \
   -e MONO_IOMAP=all -e HOME="$scratch/home" -e MONO_REGISTRY_PATH="$scratch/registry" "$@"

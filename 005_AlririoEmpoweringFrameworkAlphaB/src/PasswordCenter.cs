@@ -69,6 +69,12 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 				return;
 			}
 			new CreatePasswordDialog(this.presenter).ShowDialog(this);
+			// CreatePasswordDialog closes by disposing itself; under Mono the modal loop then
+			// leaves the other windows disabled.
+			foreach (Form form in Application.OpenForms)
+			{
+				form.Enabled = true;
+			}
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)

@@ -518,6 +518,19 @@ namespace Alririo.Empowering.Framework.Presenter
 				index++;
 			}
 			setupView.ShowDialog();
+			EndModal();
+		}
+
+		/// <summary>
+		/// SetupWidget and SetupBar close by disposing themselves; under Mono the modal loop
+		/// then leaves the other windows disabled, so they are enabled again here.
+		/// </summary>
+		private static void EndModal()
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				form.Enabled = true;
+			}
 		}
 
 		/// <summary>
@@ -565,6 +578,7 @@ namespace Alririo.Empowering.Framework.Presenter
 				setupView.SetItemValue(i, ItemShown(pex));
 			}
 			setupView.ShowDialog();
+			EndModal();
 		}
 
 		/// <summary>

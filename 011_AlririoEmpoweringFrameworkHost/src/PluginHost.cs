@@ -175,8 +175,18 @@ namespace Alririo.Empowering.Framework.Host
 
                 int idx = 0;
 
-                foreach (string pluginRegName in pluginNames)
+                foreach (string keyName in pluginNames)
                 {
+                    // Mono's registry gives key names back in lower case; the plug-in's folder
+                    // keeps the name as registered.
+                    string pluginRegName = keyName;
+                    foreach (string folder in Directory.GetDirectories(AppDomain.CurrentDomain.BaseDirectory))
+                    {
+                        if (string.Compare(Path.GetFileName(folder), keyName, true) == 0)
+                        {
+                            pluginRegName = Path.GetFileName(folder);
+                        }
+                    }
                     RegistryKey pluginKey = pluginsKey.OpenSubKey(pluginRegName, false);
                     if (pluginKey == null)
                     {
@@ -286,14 +296,6 @@ namespace Alririo.Empowering.Framework.Host
         /// </summary>
         public Image GetIcon(string name)
         {
-            // Mono's registry gives the key names back in lower case.
-            foreach (string known in new string[] { "eAcoustics", "eDataSecurity", "eLock", "eNet", "ePerformance", "ePower", "ePresentation", "eRecovery", "eSettings", "Sample1", "Sample2" })
-            {
-                if (string.Compare(known, name, true) == 0)
-                {
-                    name = known;
-                }
-            }
             switch (name)
             {
                 case "eAcoustics":

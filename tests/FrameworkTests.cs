@@ -1,0 +1,354 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+using Alririo.Empowering.Framework.AlphaBlendedLaunchBarView;
+using Alririo.Empowering.Framework.Host;
+using Alririo.Empowering.Framework.Launcher;
+using Alririo.Empowering.Framework.Presenter;
+using Alririo.Empowering.Shared;
+using Alririo.Empowering.Windows.Forms;
+
+namespace Alririo.Tests
+{
+    /// <summary>
+    /// The launch bar as Launcher.Main joins it after its checks: a FrameworkPresenter, a
+    /// LaunchBarView attached to it, the loop run (here pumped by the test). The plug-ins are
+    /// the test plug-in (tests/TestPlugin) registered in the test registry.
+    /// </summary>
+    static class Bar
+    {
+        public const string PluginClass = "Alririo.Empowering.Test.Plugin.TestPlugin";
+
+        public static void Register(string name, int id, int order, string cls = PluginClass)
+        {
+            string icon = Path.Combine(Path.GetTempPath(), "alririo-test-icon.png");
+            if (!File.Exists(icon))
+                using (Bitmap b = new Bitmap(24, 24)) b.Save(icon, ImageFormat.Png);
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(TestRegistry.Framework25 + @"\Plugins\" + name))
+            {
+                k.SetValue("AssemblyName", "Alririo.Empowering.Test.Plugin.dll");
+                k.SetValue("Class", cls);
+                k.SetValue("ID", id);
+                k.SetValue("AppIcon", icon);
+                if (order != 0)
+                    k.SetValue("Order", order);
+            }
+        }
+
+        public static LaunchBarView Start(out FrameworkPresenter presenter)
+        {
+            presenter = new FrameworkPresenter("NB");
+            LaunchBarView view = new LaunchBarView(presenter.PluginCount, presenter);
+            presenter.AttachView(view);
+            view.Show();
+            // Loaded: every icon got its plug-in (AddApps gives it the hand cursor); then the
+            // bar's PostInit (message 2311) runs.
+            Pump(() => Icons(view).Length > 0 && view.Controls.OfType<AmazingButton>().All(b => b.Cursor == Cursors.Hand));
+            Pump(() => false, 300);
+            return view;
+        }
+
+        public static int[] Icons(LaunchBarView view)
+        {
+            return view.Controls.OfType<AmazingButton>().Select(b => (int)b.Tag).ToArray();
+        }
+
+        public static void Pump(Func<bool> until, int ms = 15000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!until() && watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+        }
+
+        public static T Window<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+        }
+
+        public static object Value(RegistryKey root, string key, string name)
+        {
+            using (RegistryKey k = root.OpenSubKey(key))
+                return k == null ? null : k.GetValue(name);
+        }
+
+        /// <summary>A counter of the test plug-in (loaded by the host, not referenced here).</summary>
+        public static int Field(PluginExt pex, string name)
+        {
+            return (int)pex.IPluginInst.GetType().GetField(name).GetValue(pex.IPluginInst);
+        }
+
+        public static void CloseAll()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                f.Close();
+            Pump(() => false, 100);
+        }
+    }
+
+    [Collection("registry")]
+    public class LauncherStartTests
+    {
+        static string MachineTypeFor(object value)
+        {
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(TestRegistry.Framework20))
+                k.SetValue("MachineType", value);
+            typeof(CommonChecker).GetField("machinetype", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, string.Empty);
+            return CommonChecker.MachineType;
+        }
+
+        [Fact]
+        public void F1_ChecksBeforeTheBar()
+        {
+            TestRegistry.Clear();
+            Registry.LocalMachine.CreateSubKey(TestRegistry.Framework20).Close();
+            Assert.False(CommonChecker.IsAlririoMachine());
+            Assert.Equal(0, Bar.Value(Registry.LocalMachine, TestRegistry.Framework20, "Alririo"));
+
+            Assert.True(CommonChecker.IsSupportedOS(PlatformID.Win32NT, 5, 1));
+            Assert.True(CommonChecker.IsSupportedOS(PlatformID.Win32NT, 5, 2));
+            Assert.False(CommonChecker.IsSupportedOS(PlatformID.Win32NT, 5, 0));
+            Assert.False(CommonChecker.IsSupportedOS(PlatformID.Win32NT, 6, 1));
+            Assert.False(CommonChecker.IsSupportedOS(PlatformID.Unix, 5, 1));
+
+            Assert.Equal("NB", MachineTypeFor(0));
+            Assert.Equal("DT", MachineTypeFor(1));
+            Assert.Equal("NB", MachineTypeFor(7));
+
+            string name = "AlririoTest" + Guid.NewGuid();
+            Assert.True(Util.SingleInstance("Alririo Empowering Technology", name, null));
+            Assert.False(Util.SingleInstance("Alririo Empowering Technology", name, null));
+        }
+    }
+
+    [Collection("registry")]
+    public class LaunchBarTests
+    {
+        public LaunchBarTests()
+        {
+            Bar.CloseAll();
+        }
+
+        [Fact]
+        public void F2_OneIconPerRegisteredPluginInOrder()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 2);
+            Bar.Register("TestPlugin2", 102, 1);
+            Bar.Register("Missing", 103, 3);
+            FrameworkPresenter p;
+            Assert.Equal(new[] { 102, 101 }, Bar.Icons(Bar.Start(out p)));
+            Bar.CloseAll();
+
+            string ini = Path.Combine(Application.StartupPath, "Configuration File.ini");
+            File.WriteAllText(ini, "# id|order\n101|1\n102|5\n");
+            try
+            {
+                Assert.Equal(new[] { 101, 102 }, Bar.Icons(Bar.Start(out p)));
+            }
+            finally
+            {
+                File.Delete(ini);
+                Bar.CloseAll();
+            }
+        }
+
+        [Fact]
+        public void F3_LaunchShowsTheStageAndLaunchIdLaunchesAtStart()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 0);
+            FrameworkPresenter p;
+            LaunchBarView bar = Bar.Start(out p);
+            PluginExt pex = p.FindPlugin(101);
+            p.LaunchTool(101);
+            Stage stage = Bar.Window<Stage>();
+            Assert.Equal(101, stage.PluginID);
+            Assert.Same(stage, pex.AppPage.Parent);
+            Assert.True(pex.Launched);
+            p.CloseTool(101);
+            Assert.False(pex.Launched);
+            Assert.Equal(1, Bar.Field(pex, "PageClosed"));
+            Bar.CloseAll();
+
+            // Where Launcher.Main stores its argument.
+            string key = (string)typeof(CommonChecker).Assembly.GetType("Alririo.Empowering.Framework.Launcher.Launcher")
+                .GetField("FrameworkRegKey", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(key))
+                k.SetValue("LaunchID", 101);
+            Bar.Start(out p);
+            Bar.Pump(() => Bar.Window<Stage>() != null);
+            Assert.Equal(101, Bar.Window<Stage>().PluginID);
+            Assert.Equal(0, Bar.Value(Registry.CurrentUser, key, "LaunchID"));
+            Bar.CloseAll();
+        }
+
+        [Fact]
+        public void F4_MaskAndWidgetOnTheDesktop()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 0);
+            FrameworkPresenter p;
+            Bar.Start(out p);
+            p.SwitchState();
+            Assert.Equal(ViewState.Masked, p.CurrentViewState);
+            Assert.NotNull(Bar.Window<Paper>());
+
+            p.ShowWidget(101, 40, 60);
+            Form widget = p.FindPlugin(101).Widget;
+            Assert.True(widget.Visible);
+            Assert.Equal(new Point(40, 60), widget.Location);
+            string plugin = TestRegistry.Framework25 + @"\Plugins\TestPlugin";
+            Assert.Equal(40, Bar.Value(Registry.CurrentUser, plugin, "WidgetX"));
+            Assert.Equal(60, Bar.Value(Registry.CurrentUser, plugin, "WidgetY"));
+            Assert.Equal("Enable", Bar.Value(Registry.CurrentUser, plugin, "WidgetState"));
+
+            p.SwitchState();
+            Bar.Pump(() => false, 100);
+            Assert.Equal(ViewState.Normal, p.CurrentViewState);
+            Assert.Null(Bar.Window<Paper>());
+            Bar.CloseAll();
+        }
+
+        [Fact]
+        public void F5_ShrinkExpandAndPositionKept()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 0);
+            FrameworkPresenter p;
+            LaunchBarView bar = Bar.Start(out p);
+            // Shrunk, the bar hides its icons; expanded, it shows them again.
+            p.ShrinkButtonSwitchState();
+            Bar.Pump(() => !bar.Shrinking);
+            Assert.Equal(ViewState.Shrinked, p.CurrentViewState);
+            Assert.False(bar.Controls.OfType<AmazingButton>().Single().Visible);
+            p.ShrinkButtonSwitchState();
+            Bar.Pump(() => !bar.Shrinking);
+            Assert.Equal(ViewState.Normal, p.CurrentViewState);
+            Assert.True(bar.Controls.OfType<AmazingButton>().Single().Visible);
+
+            bar.Location = new Point(10, 70);
+            bar.Close();
+            Assert.Equal(10, Bar.Value(Registry.CurrentUser, TestRegistry.Framework25, "BarLocX"));
+            Assert.Equal(70, Bar.Value(Registry.CurrentUser, TestRegistry.Framework25, "BarLocY"));
+            Assert.Equal(new Point(10, 70), Bar.Start(out p).Location);
+            Bar.CloseAll();
+        }
+    }
+}
+
+namespace Alririo.Tests
+{
+    using Alririo.Empowering.Framework.PasswordSetting;
+
+    [Collection("registry")]
+    public class LaunchBarMenuTests
+    {
+        public LaunchBarMenuTests()
+        {
+            Bar.CloseAll();
+        }
+
+        /// <summary>Acts on the first visible window of type T once the modal loop shows it.</summary>
+        static void When<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                T window = Bar.Window<T>();
+                if (window != null)
+                {
+                    timer.Dispose();
+                    act(window);
+                }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void F6_PasswordRules()
+        {
+            TestRegistry.Clear();
+            PasswordManager manager = new PasswordManager();
+            Assert.False(manager.PasswordExists());
+            Assert.Equal(PasswordManager.PwdReturnResult.RESULT_NOT_MATCH, manager.CreateNewPassword("abcd12", "abcd13", ""));
+            Assert.Equal(PasswordManager.PwdReturnResult.RESULT_LENGTH_INVALID, manager.CreateNewPassword("abc", "abc", ""));
+            Assert.Equal(PasswordManager.PwdReturnResult.RESULT_LENGTH_INVALID, manager.CreateNewPassword("abcdefghijklm", "abcdefghijklm", ""));
+            Assert.Equal(PasswordManager.PwdReturnResult.RESULT_CHARACTER_INVALID, manager.CreateNewPassword("abc d", "abc d", ""));
+            Assert.False(manager.PasswordExists());
+            Assert.Equal(PasswordManager.PwdReturnResult.RESULT_OK, manager.CreateNewPassword("abcd12", "abcd12", "letters"));
+            Assert.True(manager.CheckPassword("abcd12"));
+            Assert.False(manager.CheckPassword("abcd13"));
+            Assert.Equal("letters", manager.Hint);
+        }
+
+        [Fact]
+        public void F7_ProtectedPluginOpensOnlyWithThePassword()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 0, "Alririo.Empowering.Test.Plugin.ProtectedTestPlugin");
+            new PasswordManager().CreateNewPassword("abcd12", "abcd12", "");
+            FrameworkPresenter p;
+            Bar.Start(out p);
+
+            When<PasswardNeededDialog>(d =>
+            {
+                When<WrongPasswordDialog>(w => w.CancelButton.PerformClick());
+                d.PasswordBox.Text = "wrong1";
+                d.AcceptButton.PerformClick();
+            });
+            p.LaunchTool(101);
+            Assert.Null(Bar.Window<Stage>());
+
+            When<PasswardNeededDialog>(d =>
+            {
+                d.PasswordBox.Text = "abcd12";
+                d.AcceptButton.PerformClick();
+            });
+            p.LaunchTool(101);
+            Assert.Equal(101, Bar.Window<Stage>().PluginID);
+            Bar.CloseAll();
+        }
+
+        [Fact]
+        public void F6_SetupWidgetOkSavesTheChoiceAndExitSavesTheState()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 0);
+            FrameworkPresenter p;
+            LaunchBarView bar = Bar.Start(out p);
+            string plugin = TestRegistry.Framework25 + @"\Plugins\TestPlugin";
+            Assert.Equal("Disable", Bar.Value(Registry.CurrentUser, plugin, "WidgetState"));
+
+            When<SetupWidget>(s =>
+            {
+                s.SetItemValue(0, true);
+                s.AcceptButton.PerformClick();
+            });
+            p.SetupWidgets();
+            Assert.Equal("Enable", Bar.Value(Registry.CurrentUser, plugin, "WidgetState"));
+            Assert.True(p.FindPlugin(101).Widget.Visible);
+
+            p.FindPlugin(101).WidgetLocation = new Point(30, 90);
+            bar.Location = new Point(20, 50);
+            p.Exit(false);
+            Assert.True(bar.IsDisposed);
+            Assert.Equal(30, Bar.Value(Registry.CurrentUser, plugin, "WidgetX"));
+            Assert.Equal(90, Bar.Value(Registry.CurrentUser, plugin, "WidgetY"));
+            Assert.Equal(20, Bar.Value(Registry.CurrentUser, TestRegistry.Framework25, "BarLocX"));
+            Assert.Equal(1, Bar.Field(p.FindPlugin(101), "CloseHandled"));
+            Bar.CloseAll();
+        }
+    }
+}
