@@ -33,7 +33,6 @@ namespace Alririo.Empowering.eSettings.Presenters
             currentBootSequence = new ArrayList();
             bootOptionView = view;
             this.computer = computer;
-            bootOptionView.EnableFastBootChanged += OnFastBootChanged;
             bootOptionView.BootSequenceChanged += bootOptionView_BootSequenceChangedEx;
             bootOptionView.IsNB = this.computer.IsNb;
 
@@ -53,6 +52,8 @@ namespace Alririo.Empowering.eSettings.Presenters
                 }
             }
             bootOptionView.FastBootEnabled = this.computer.Bios.FastBoot;
+            // Subscribed only now, so showing the BIOS value does not write it back.
+            bootOptionView.EnableFastBootChanged += OnFastBootChanged;
         }
 
         private void OnFastBootChanged(object sender, EventArgs e)
@@ -78,10 +79,13 @@ namespace Alririo.Empowering.eSettings.Presenters
                 && newpos >= 0 && newpos < currentBootSequence.Count)
             {
                 // The local list is reordered first because its contents are what gets written.
-                // The view moves its entry only when SetBootSequenceNB reports success.
+                // The view moves its entry only when SetBootSequenceNB reports success; a refused
+                // order is taken back out of the local list.
                 insertByteArray(selected, newpos); //update information.
                 if (computer.Bios.SetBootSequenceNB((Byte[])this.currentBootSequence.ToArray(typeof(Byte)), currentBootSequence.Count))
                     bootOptionView.Insert(selected, newpos);
+                else
+                    insertByteArray(newpos, selected);
             }
             else
                 logger.Info(string.Format("Something went wrong ... orz"));

@@ -99,7 +99,7 @@ namespace Alririo.Empowering.eSettings.Presenters
                 computer.NetworkDevices.NetPerfUpdateEnabled = true;
 
             // This thread runs its loop only while EnableMemoryUpdateProc is true and returns as
-            // soon as the flag reads false.
+            // soon as the flag reads false; the memory tab's OnMemoryUpdate starts a new one.
             memoryUsageThread = new Thread(new ThreadStart(this.MemoryUsageUpdateProc));
             memoryUsageThread.Start();
         }
@@ -132,9 +132,9 @@ namespace Alririo.Empowering.eSettings.Presenters
                 {
                     if (value)
                     {
-                        // A new thread starts only when updating was off and no thread reference
+                        // A new thread starts only when updating was off and no running thread
                         // is held, so repeated enables do not stack threads.
-                        if (!enableMemoryUpdateProc && memoryUsageThread == null)
+                        if (!enableMemoryUpdateProc && (memoryUsageThread == null || !memoryUsageThread.IsAlive))
                         {
                             memoryUsageThread = new Thread(new ThreadStart(this.MemoryUsageUpdateProc));
                             memoryUsageThread.Name = "Memory updater thread";
@@ -365,20 +365,20 @@ namespace Alririo.Empowering.eSettings.Presenters
                             case "Sensor1":
                                 // The (int) cast needs a DWORD value. Any other type throws, and
                                 // the catch below abandons the remaining values.
-                                computer.Sensors.SetTemperatureLimit(0, (int)softwareKeys.GetValue(keyNames[i]));
-                                // The hardware limit goes to fixed slot 0, while the displayed
-                                // threshold goes to the slot the XML chose for the CPU sensor.
+                                computer.Sensors.SetTemperatureLimit(CpuSensorIndex, (int)softwareKeys.GetValue(keyNames[i]));
+                                // The hardware limit and the displayed threshold both go to the
+                                // slot the XML chose for the CPU sensor.
                                 SensorThreshold[CpuSensorIndex] = (int)softwareKeys.GetValue(keyNames[i]);
                                 break;
                             case "Sensor2":
-                                computer.Sensors.SetTemperatureLimit(1, (int)softwareKeys.GetValue(keyNames[i]));
+                                computer.Sensors.SetTemperatureLimit(SystemSensorIndex, (int)softwareKeys.GetValue(keyNames[i]));
                                 SensorThreshold[SystemSensorIndex] = (int)softwareKeys.GetValue(keyNames[i]);
                                 break;
                             case "Sensor3":
-                                computer.Sensors.SetTemperatureLimit(2, (int)softwareKeys.GetValue(keyNames[i]));
+                                computer.Sensors.SetTemperatureLimit(Sensor3Index, (int)softwareKeys.GetValue(keyNames[i]));
                                 break;
                             case "Sensor4":
-                                computer.Sensors.SetTemperatureLimit(3, (int)softwareKeys.GetValue(keyNames[i]));
+                                computer.Sensors.SetTemperatureLimit(Sensor4Index, (int)softwareKeys.GetValue(keyNames[i]));
                                 break;
                             default:
                                 break;
@@ -754,9 +754,9 @@ namespace Alririo.Empowering.eSettings.Presenters
                 if (rOpen == null)
                     rOpen = Registry.LocalMachine.CreateSubKey(RegistryPath);
                 // Value names follow Sensor1..Sensor4, so view index 0 maps to "Sensor1", matching
-                // what InitialThreshold reads.
+                // what InitialThreshold reads. The limit goes to the sensor the row shows.
                 rOpen.SetValue("Sensor" + (index + 1).ToString(), threshold);
-                computer.Sensors.SetTemperatureLimit(index, threshold);
+                computer.Sensors.SetTemperatureLimit(index == 0 ? CpuSensorIndex : SystemSensorIndex, threshold);
             }
             catch (Exception e)
             {
