@@ -260,13 +260,13 @@ namespace Alririo.Tests
         }
 
         /// <summary>Acts on the first visible window of type T once the modal loop shows it.</summary>
-        static void When<T>(Action<T> act) where T : Form
+        static void When<T>(Action<T> act, string name = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                T window = Bar.Window<T>();
+                T window = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (name == null || f.Name == name));
                 if (window != null)
                 {
                     timer.Dispose();
@@ -318,6 +318,70 @@ namespace Alririo.Tests
             });
             p.LaunchTool(101);
             Assert.Equal(101, Bar.Window<Stage>().PluginID);
+            Bar.CloseAll();
+        }
+
+        [Fact]
+        public void F7_WithoutPasswordTheCenterCreatesOneAndThePluginOpens()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 0, "Alririo.Empowering.Test.Plugin.ProtectedTestPlugin");
+            FrameworkPresenter p;
+            Bar.Start(out p);
+            p.LaunchTool(101);
+            Assert.Null(Bar.Window<Stage>());
+            WarningPasswordCenter center = Bar.Window<WarningPasswordCenter>();
+
+            When<CreatePasswordDialog>(d =>
+            {
+                When<InformationDialog>(i => i.AcceptButton.PerformClick());
+                d.Controls.Find("txtNewPassword", true)[0].Text = "abcd12";
+                d.Controls.Find("txtConfirm", true)[0].Text = "abcd12";
+                d.AcceptButton.PerformClick();
+            });
+            center.AcceptButton.PerformClick();
+            Assert.True(new PasswordManager().CheckPassword("abcd12"));
+            Assert.Null(Bar.Window<WarningPasswordCenter>());
+            Assert.Equal(101, Bar.Window<Stage>().PluginID);
+            Bar.CloseAll();
+        }
+
+        [Fact]
+        public void F6_SetupBarHidesAnItemFromTheNextStart()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 1);
+            Bar.Register("TestPlugin2", 102, 2, "Alririo.Empowering.Test.Plugin.ProtectedTestPlugin");
+            FrameworkPresenter p;
+            Bar.Start(out p);
+            When<Form>(f =>
+            {
+                ((ISetupView)f).SetItemValue(0, false);
+                ((System.Windows.Forms.Button)f.Controls.Find("leftButton", true)[0]).PerformClick();
+            }, "SetupBar");
+            p.SetupBar();
+            Assert.Equal("Disable", Bar.Value(Registry.CurrentUser, TestRegistry.Framework25 + @"\Plugins\TestPlugin", "ItemState"));
+            Bar.CloseAll();
+            Assert.Equal(new[] { 102 }, Bar.Icons(Bar.Start(out p)));
+            Bar.CloseAll();
+        }
+
+        [Fact]
+        public void F6_AboutListsThePluginsAndTheirVersions()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 0);
+            FrameworkPresenter p;
+            Bar.Start(out p);
+            string[] lines = null;
+            When<About>(a =>
+            {
+                lines = a.Items.Cast<string>().ToArray();
+                a.AcceptButton.PerformClick();
+            });
+            p.ShowAbout();
+            Assert.Equal(2, lines.Length);
+            Assert.Equal("Test plug-in 1.0", lines[1]);
             Bar.CloseAll();
         }
 

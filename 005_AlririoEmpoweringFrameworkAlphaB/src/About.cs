@@ -31,6 +31,7 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.LeftButtonVisible = false;
 			this.RightButtonLabel = stringManager.GetString("OK");
+			this.AcceptButton = this.rightButton;
 			this.rightButtonClickHandler += new EventHandler(this.btnOK_Click);
 		}
 

@@ -24,6 +24,7 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.LeftButtonVisible = false;
 			this.RightButtonLabel = "OK";
+			this.AcceptButton = this.rightButton;
 			this.rightButtonClickHandler += new EventHandler(this.btnOK_Click);
 		}
 

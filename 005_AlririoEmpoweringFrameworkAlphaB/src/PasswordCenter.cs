@@ -44,6 +44,7 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 			this.CaptionText = this.Text;
 			this.ShowIcon = false;
 			this.StartPosition = FormStartPosition.CenterScreen;
+			this.AcceptButton = this.leftButton;
 			this.LeftButtonLabel = title;
 			this.RightButtonLabel = stringManager.GetString("CANCEL");
 			this.leftButtonClickHandler += new EventHandler(this.btnCreate_Click);
@@ -68,9 +69,17 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 				}
 				return;
 			}
-			new CreatePasswordDialog(this.presenter).ShowDialog(this);
-			// CreatePasswordDialog closes by disposing itself; under Mono the modal loop then
-			// leaves the other windows disabled.
+			CreatePasswordDialog dialog = new CreatePasswordDialog(this.presenter);
+			dialog.Disposed += new EventHandler(this.dialog_Disposed);
+			dialog.ShowDialog(this);
+		}
+
+		/// <summary>
+		/// CreatePasswordDialog closes by disposing itself; under Mono the modal loop then leaves
+		/// the other windows disabled, and a disabled window ignores Close.
+		/// </summary>
+		private void dialog_Disposed(object sender, EventArgs e)
+		{
 			foreach (Form form in Application.OpenForms)
 			{
 				form.Enabled = true;

@@ -504,7 +504,7 @@ namespace Alririo.Empowering.Framework.Presenter
 		public void SetupWidgets()
 		{
 			setupView = view.CreateSetupWidgetView();
-			int index = 0;
+			StringCollection items = new StringCollection();
 			foreach (PluginExt pex in host.Plugins)
 			{
 				pex.SetupViewIndex = -1;
@@ -512,13 +512,25 @@ namespace Alririo.Empowering.Framework.Presenter
 				{
 					continue;
 				}
-				setupView.AddItem(pex.AppName);
-				pex.SetupViewIndex = index;
-				setupView.SetItemValue(index, pex.WidgetEnabled == PluginExt.WidgetState.Enable);
-				index++;
+				pex.SetupViewIndex = AddSetupItem(items, pex.AppName);
+				setupView.SetItemValue(pex.SetupViewIndex, pex.WidgetEnabled == PluginExt.WidgetState.Enable);
 			}
 			setupView.ShowDialog();
 			EndModal();
+		}
+
+		/// <summary>
+		/// The setup views list a name once: plug-ins of the same name share its item.
+		/// </summary>
+		private int AddSetupItem(StringCollection items, string name)
+		{
+			int index = items.IndexOf(name);
+			if (index < 0)
+			{
+				setupView.AddItem(name);
+				index = items.Add(name);
+			}
+			return index;
 		}
 
 		/// <summary>
@@ -570,12 +582,11 @@ namespace Alririo.Empowering.Framework.Presenter
 		public void SetupBar()
 		{
 			setupView = view.CreateSetupBarView();
-			for (int i = 0; i < host.Plugins.Count; i++)
+			StringCollection items = new StringCollection();
+			foreach (PluginExt pex in host.Plugins)
 			{
-				PluginExt pex = host.Plugins[i];
-				setupView.AddItem(pex.AppName != null ? pex.AppName : pex.PluginRegName);
-				pex.SetupViewIndex = i;
-				setupView.SetItemValue(i, ItemShown(pex));
+				pex.SetupViewIndex = AddSetupItem(items, pex.AppName != null ? pex.AppName : pex.PluginRegName);
+				setupView.SetItemValue(pex.SetupViewIndex, ItemShown(pex));
 			}
 			setupView.ShowDialog();
 			EndModal();
