@@ -367,6 +367,30 @@ namespace Alririo.Tests
         }
 
         [Fact]
+        public void F6_SearchBarModeKeepsAFieldWithTextAcrossShrinking()
+        {
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 0);
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(TestRegistry.Framework25))
+                k.SetValue("LaunchBarMode", 1);
+            FrameworkPresenter p;
+            LaunchBarView bar = Bar.Start(out p);
+            AlririoGoogleBar search = (AlririoGoogleBar)typeof(LaunchBarViewEx).GetField("googleFrm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bar);
+            search.textField.Text = "alririo";
+            p.ShrinkButtonSwitchState();
+            Bar.Pump(() => !bar.Shrinking);
+            Assert.False(search.Visible);
+            p.ShrinkButtonSwitchState();
+            Bar.Pump(() => !bar.Shrinking);
+            Assert.True(search.Visible);
+            // The field follows the bar.
+            Size offset = new Size(search.Left - bar.Left, search.Top - bar.Top);
+            bar.Location = new Point(bar.Left + 5, bar.Top + 7);
+            Assert.Equal(bar.Location + offset, search.Location);
+            Bar.CloseAll();
+        }
+
+        [Fact]
         public void F6_AboutListsThePluginsAndTheirVersions()
         {
             TestRegistry.Clear();
