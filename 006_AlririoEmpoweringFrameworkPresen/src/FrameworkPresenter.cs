@@ -34,7 +34,6 @@ namespace Alririo.Empowering.Framework.Presenter
 		private IAboutView aboutView;
 		private IPasswordView passwordCenter;
 		private INeedPasswordView needPwdView;
-		private IPrivilegeErrView privilegeErrView;
 		private PasswordManager pwdManager = new PasswordManager();
 		private int pressedIcon = -1;
 		private bool saveConfig;
@@ -53,11 +52,6 @@ namespace Alririo.Empowering.Framework.Presenter
 		}
 
 		#region Properties
-
-		public PluginHost Host
-		{
-			get { return host; }
-		}
 
 		/// <summary>
 		/// Icons on the bar: the registered plug-ins SetupBar hasn't hidden.
@@ -489,8 +483,7 @@ namespace Alririo.Empowering.Framework.Presenter
 			return (setupView != null && setupView.Visible)
 				|| (aboutView != null && aboutView.Visible)
 				|| (passwordCenter != null && passwordCenter.Visible)
-				|| (needPwdView != null && needPwdView.Visible)
-				|| (privilegeErrView != null && privilegeErrView.Visible);
+				|| (needPwdView != null && needPwdView.Visible);
 		}
 
 		public void SetLaunchBarTopMost(bool topMost)
