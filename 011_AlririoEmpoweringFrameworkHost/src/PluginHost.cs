@@ -524,8 +524,9 @@ namespace Alririo.Empowering.Framework.Host
 
             start = DateTime.Now;
 
-            // Assembly.LoadFrom loads from the full path found while preloading.
-            Assembly pluginAssembly = Assembly.LoadFrom(pex.AssemblyPath);
+            // Assembly.LoadFrom loads from the full path found while preloading. Mono takes the
+            // plug-in's folder, where its own assemblies are found, from '/' separators only.
+            Assembly pluginAssembly = Assembly.LoadFrom(pex.AssemblyPath.Replace('\\', Path.DirectorySeparatorChar));
 
             end = DateTime.Now;
             ETFlogger.InfoFormat("Loading {0} took {1}/{2} ticks/milliseconds", pex.AssemblyName, end.Ticks - start.Ticks, end.Millisecond - start.Millisecond);

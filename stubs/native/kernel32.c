@@ -3,6 +3,7 @@
    a machine without a battery answers "on AC, no system battery".
    GetDriveType, GetDiskFreeSpaceEx and GetVolumeInformation answer for a Linux mount point
    (/proc/mounts, statvfs, /sys/class/block); a path that is no mount point has no root dir.
+   GlobalMemoryStatus gives the real memory figures (sysinfo, MemAvailable from /proc/meminfo).
    Called functions only. Built into libkernel32.so beside the assemblies. */
 #include <stdint.h>
 #include <stdio.h>
@@ -10,6 +11,7 @@
 #include <dirent.h>
 #include <ctype.h>
 #include <sys/statvfs.h>
+#include <sys/sysinfo.h>
 
 typedef struct {
     uint8_t ACLineStatus, BatteryFlag, BatteryLifePercent, SystemStatusFlag;
@@ -125,3 +127,32 @@ int GetVolumeInformation(const char *root, char *volumeName, uint32_t volumeName
 
 /* The control library's copy of bitmap bits: the real thing. */
 void RtlMoveMemory(void *dest, const void *src, size_t length) { memmove(dest, src, length); }
+
+/* MEMORYSTATUS as MemoryInfo.MEMORY_INFO declares it: two DWORDs, then 64-bit byte counts. */
+typedef struct {
+    uint32_t dwLength, dwMemoryLoad;
+    uint64_t dwTotalPhys, dwAvailPhys, dwTotalPageFile, dwAvailPageFile, dwTotalVirtual, dwAvailVirtual;
+} MEMORY_INFO;
+
+void GlobalMemoryStatus(MEMORY_INFO *m)
+{
+    struct sysinfo si;
+    char line[256];
+    unsigned long long kb;
+    uint64_t unit;
+    FILE *f;
+    sysinfo(&si);
+    unit = si.mem_unit ? si.mem_unit : 1;
+    m->dwLength = sizeof *m;
+    m->dwTotalPhys = (uint64_t)si.totalram * unit;
+    m->dwAvailPhys = (uint64_t)(si.freeram + si.bufferram) * unit;
+    if ((f = fopen("/proc/meminfo", "r"))) {
+        while (fgets(line, sizeof line, f))
+            if (sscanf(line, "MemAvailable: %llu kB", &kb) == 1) m->dwAvailPhys = kb * 1024;
+        fclose(f);
+    }
+    m->dwTotalPageFile = m->dwTotalPhys + (uint64_t)si.totalswap * unit;
+    m->dwAvailPageFile = m->dwAvailPhys + (uint64_t)si.freeswap * unit;
+    m->dwTotalVirtual = m->dwAvailVirtual = 0; /* no Windows user address space: unused */
+    m->dwMemoryLoad = m->dwTotalPhys ? (uint32_t)(100 - m->dwAvailPhys * 100 / m->dwTotalPhys) : 0;
+}

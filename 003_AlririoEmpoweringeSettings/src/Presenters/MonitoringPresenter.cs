@@ -93,7 +93,7 @@ namespace Alririo.Empowering.eSettings.Presenters
             // Resource strings follow the culture of the thread that attaches the view.
             MonitoringPresenterResources.Culture = Thread.CurrentThread.CurrentCulture;
             computer.OnUpdate += new UpdateEventHandler(myComputer_OnUpdate);
-            if (computer.ReadyFlags.Contains(IsReady.SensorDll))
+            if (computer.ReadyFlags.Contains(IsReady.SensorDll) && computer.Sensors != null)
                 computer.Sensors.UpdateEnabled = true;
             if (computer.NetworkDevices != null)
                 computer.NetworkDevices.NetPerfUpdateEnabled = true;
@@ -436,7 +436,7 @@ namespace Alririo.Empowering.eSettings.Presenters
         private void UpdateTemperature()
         {
             int count = 0;
-            if (!computer.ReadyFlags.Contains(IsReady.SensorDll))
+            if (!computer.ReadyFlags.Contains(IsReady.SensorDll) || computer.Sensors == null)
             {
                 myMonitorView.ShowCpuTemperature(State.UnAvailable, "0");
                 myMonitorView.ShowSystemTemperature(State.UnAvailable, "0");
@@ -488,7 +488,7 @@ namespace Alririo.Empowering.eSettings.Presenters
         private void UpdateFanSpeed()
         {
 
-            if (!computer.ReadyFlags.Contains(IsReady.SensorDll))
+            if (!computer.ReadyFlags.Contains(IsReady.SensorDll) || computer.Sensors == null)
             {
                 //show all to unavailable
                 myMonitorView.CpuFanSpeed = "0";
