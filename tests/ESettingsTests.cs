@@ -9,6 +9,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Alririo.Empowering.Framework.Host;
 using Alririo.Empowering.Framework.Interface;
+using Alririo.Empowering.Framework.AlphaBlendedLaunchBarView;
+using Alririo.Empowering.Framework.Presenter;
+using AmazingButton = Alririo.Empowering.Windows.Forms.AmazingButton;
 using ImageRadio = Alririo.Empowering.Windows.Forms.ImageRadio;
 using TabControl = Alririo.Empowering.Windows.Forms.TabControl;
 using Microsoft.Win32;
@@ -18,15 +21,16 @@ namespace Alririo.Tests
 {
     /// <summary>
     /// The eSettings plug-in as the launcher runs it after its checks: registered as setup.sh does,
-    /// loaded by PluginHost from out/eSettings, its page shown in a window like the Stage.
+    /// loaded by the bar's presenter through PluginHost from out/eSettings, launched into the Stage.
     /// </summary>
     [Collection("registry")]
     public class ESettingsTests
     {
         const string ESettings20 = @"Software\Alririo\Empowering Technology 2.0\Framework\Plugins\eSettings";
 
-        static PluginExt Load()
+        static FrameworkPresenter Start(out PluginExt pex)
         {
+            Bar.CloseAll();
             TestRegistry.Clear();
             using (RegistryKey k = Registry.LocalMachine.CreateSubKey(TestRegistry.Framework25 + @"\Plugins\eSettings"))
             {
@@ -34,11 +38,19 @@ namespace Alririo.Tests
                 k.SetValue("Class", "Alririo.Empowering.eSettings.Plugin.eSettingsPlugin");
                 k.SetValue("ID", 8000);
             }
-            PluginHost host = new PluginHost();
-            host.LoadPluginDllFromRegistry();
-            PluginExt pex = host.FindPluginExtByFolder("eSettings");
+            FrameworkPresenter p;
+            Bar.Start(out p);
+            pex = p.FindPlugin(8000);
             Assert.NotNull(pex.IPluginInst);
-            return pex;
+            return p;
+        }
+
+        /// <summary>Launches the plug-in from the bar; returns its page, shown in the Stage.</summary>
+        static Control Launch(FrameworkPresenter p, PluginExt pex)
+        {
+            p.LaunchTool(8000);
+            Assert.Same(Bar.Window<Stage>(), pex.AppPage.Parent);
+            return pex.AppPage;
         }
 
         static object Field(object o, string name)
@@ -54,17 +66,6 @@ namespace Alririo.Tests
         static dynamic Computer(PluginExt pex)
         {
             return Field(pex.IPluginInst, "computer");
-        }
-
-        /// <summary>The plug-in's page in a window, as the Stage shows it.</summary>
-        static Control Show(PluginExt pex)
-        {
-            Form stage = new Form();
-            stage.Size = new System.Drawing.Size(900, 700);
-            stage.Controls.Add(pex.AppPage);
-            stage.Show();
-            Application.DoEvents();
-            return pex.AppPage;
         }
 
         static Control Page(Control mainView, string type)
@@ -133,20 +134,16 @@ namespace Alririo.Tests
         [Fact]
         public void E1_PluginLoadsWithIconAndUptimeTooltip()
         {
-            PluginExt pex = Load();
-            Assert.NotNull(pex.AppIcon);
+            PluginExt pex;
+            Start(out pex);
             Assert.Contains(AppFeature.SysTray, pex.AppFeatures.Cast<AppFeature>());
-
-            UpdateEventArgs update = null;
-            ManualResetEvent updated = new ManualResetEvent(false);
-            pex.OnUpdateApp += (s, e) => { update = e; updated.Set(); };
+            AmazingButton icon = Bar.Window<LaunchBarView>().Controls.OfType<AmazingButton>().Single(b => (int)b.Tag == 8000);
+            Assert.NotNull(icon.NormalImage);
             // The updater's first pass runs one minute after the plug-in starts.
-            Assert.True(updated.WaitOne(TimeSpan.FromSeconds(80)));
-            Assert.Equal(8000, update.ID);
-            Assert.Contains(Component.Tooltip, update.UpdateObjects);
+            Bar.Pump(() => icon.Tooltip.StartsWith("System has been up"), 80000);
 
-            Match m = Regex.Match(pex.Tooltip, @"^System has been up (?:(\d+) Days? )?(?:(\d+) Hrs? )?(?:(\d+) Mins?)?$");
-            Assert.True(m.Success, pex.Tooltip);
+            Match m = Regex.Match(icon.Tooltip, @"^System has been up (?:(\d+) Days? )?(?:(\d+) Hrs? )?(?:(\d+) Mins?)?$");
+            Assert.True(m.Success, icon.Tooltip);
             int minutes = 0;
             int[] scale = { 24 * 60, 60, 1 };
             for (int i = 0; i < 3; i++)
@@ -159,7 +156,8 @@ namespace Alririo.Tests
         [Fact]
         public void E2_PageButtonsFollowFeaturesAndOpenTheirPage()
         {
-            PluginExt pex = Load();
+            PluginExt pex;
+            Start(out pex);
             dynamic features = Computer(pex).Features;
             bool[] own = { features.HaveSystemInfo, features.HaveBootOption, features.HaveSecurity, features.HaveMonitoring };
             Assert.Equal(own.Count(b => b), pex.AppFuncBtns.Count);
@@ -171,11 +169,11 @@ namespace Alririo.Tests
             features.HaveMonitoring = true;
             try
             {
-                pex = Load();
+                FrameworkPresenter p = Start(out pex);
                 ImageRadio[] buttons = pex.AppFuncBtns.Cast<ImageRadio>().ToArray();
                 Assert.Equal(new[] { "System information", "Boot option", "Bios password", "Monitoring" }, buttons.Select(b => b.Text));
 
-                Control main = Show(pex);
+                Control main = Launch(p, pex);
                 Control sysInfo = Page(main, "SysInfoView");
                 Assert.True(sysInfo.Visible);
 
@@ -203,7 +201,8 @@ namespace Alririo.Tests
         [Fact]
         public void E3_SystemInformationShowsThisMachineExportsAndEditsTheAssetTag()
         {
-            PluginExt pex = Load();
+            PluginExt pex;
+            FrameworkPresenter p = Start(out pex);
             using (RegistryKey page = Registry.LocalMachine.CreateSubKey(ESettings20 + @"\Additional Info\0"))
             {
                 page.SetValue("Entries", 1);
@@ -212,7 +211,7 @@ namespace Alririo.Tests
                 using (RegistryKey value = page.CreateSubKey(@"0\Value"))
                     value.SetValue("en", "ST-4711");
             }
-            Control sysInfo = Page(Show(pex), "SysInfoView");
+            Control sysInfo = Page(Launch(p, pex), "SysInfoView");
             ListView rows = Rows(sysInfo);
             Func<string[]> shown = () => rows.Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text).ToArray();
             Assert.True(Pump(() => shown().Contains("Service tag=ST-4711"), 60));
@@ -242,7 +241,9 @@ namespace Alririo.Tests
             Assert.Contains(lines, l => l.StartsWith("Service tag") && l.EndsWith("ST-4711"));
             Assert.Equal(rows.Items.Count + 2, lines.Length);
 
-            // Asset tag: a tag with a space is refused (retry is declined), a plain one reaches the BIOS.
+            // Asset tag, on a BIOS that has none yet (the stand-in's file removed): a tag with a space
+            // is refused (retry is declined), a plain one reaches the BIOS.
+            File.Delete(Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".bios-settings"));
             dynamic bios = Computer(pex).Bios;
             string before = bios.AssetTag;
             Assert.Equal("AssetTagEditDialog eSettingsMessageBox", Answer(() => Call(sysInfo, "AssetTagPanel_EditButtonClick", null, EventArgs.Empty),
