@@ -53,6 +53,51 @@ namespace Alririo.Tests
             return pex.AppPage;
         }
 
+        /// <summary>
+        /// Runs test on the plug-in started with every feature, as an eSettingsConfig.xml with
+        /// FullOverride gives them; the machine's own features are restored afterwards.
+        /// </summary>
+        static void WithEveryFeature(Action<FrameworkPresenter, PluginExt> test)
+        {
+            PluginExt pex;
+            Start(out pex);
+            dynamic features = Computer(pex).Features;
+            bool lite = features.IsLite, security = features.HaveSecurity, monitoring = features.HaveMonitoring;
+            features.IsLite = false;
+            features.HaveSecurity = true;
+            features.HaveMonitoring = true;
+            try
+            {
+                FrameworkPresenter p = Start(out pex);
+                test(p, pex);
+            }
+            finally
+            {
+                features.IsLite = lite;
+                features.HaveSecurity = security;
+                features.HaveMonitoring = monitoring;
+            }
+        }
+
+        /// <summary>Launches the plug-in and opens the page of its button number button.</summary>
+        static Control Open(FrameworkPresenter p, PluginExt pex, int button, string type)
+        {
+            Control main = Launch(p, pex);
+            ((ImageRadio)pex.AppFuncBtns[button]).Checked = true;
+            Application.DoEvents();
+            Control page = Page(main, type);
+            Assert.True(page.Visible);
+            return page;
+        }
+
+        /// <summary>A BIOS settings device as it comes new: the stand-in's file removed.</summary>
+        static void NewBios()
+        {
+            File.Delete(Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".bios-settings"));
+        }
+
+        static readonly Action<Form> PressRight = f => ((System.Windows.Forms.Button)f.Controls.Find("rightButton", true)[0]).PerformClick();
+
         static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -162,18 +207,12 @@ namespace Alririo.Tests
             bool[] own = { features.HaveSystemInfo, features.HaveBootOption, features.HaveSecurity, features.HaveMonitoring };
             Assert.Equal(own.Count(b => b), pex.AppFuncBtns.Count);
 
-            // Every feature, as an eSettingsConfig.xml with FullOverride gives them.
-            bool lite = features.IsLite;
-            features.IsLite = false;
-            features.HaveSecurity = true;
-            features.HaveMonitoring = true;
-            try
+            WithEveryFeature((p, everything) =>
             {
-                FrameworkPresenter p = Start(out pex);
-                ImageRadio[] buttons = pex.AppFuncBtns.Cast<ImageRadio>().ToArray();
+                ImageRadio[] buttons = everything.AppFuncBtns.Cast<ImageRadio>().ToArray();
                 Assert.Equal(new[] { "System information", "Boot option", "Bios password", "Monitoring" }, buttons.Select(b => b.Text));
 
-                Control main = Launch(p, pex);
+                Control main = Launch(p, everything);
                 Control sysInfo = Page(main, "SysInfoView");
                 Assert.True(sysInfo.Visible);
 
@@ -183,19 +222,13 @@ namespace Alririo.Tests
                 Assert.False(sysInfo.Visible);
 
                 // While LAN-scope manages the machine, Boot option is refused with the notice.
-                Computer(pex).LanscopeManaged = true;
+                Computer(everything).LanscopeManaged = true;
                 Assert.Equal("MSGLANScope", Answer(() => buttons[1].Checked = true, f => f.Close()));
                 Assert.Null(Page(main, "BootOptionView"));
                 Assert.True(buttons[3].Checked);
                 Assert.False(buttons[1].Checked);
-                Computer(pex).LanscopeManaged = false;
-            }
-            finally
-            {
-                features.IsLite = lite;
-                features.HaveSecurity = own[2];
-                features.HaveMonitoring = own[3];
-            }
+                Computer(everything).LanscopeManaged = false;
+            });
         }
 
         [Fact]
@@ -241,16 +274,134 @@ namespace Alririo.Tests
             Assert.Contains(lines, l => l.StartsWith("Service tag") && l.EndsWith("ST-4711"));
             Assert.Equal(rows.Items.Count + 2, lines.Length);
 
-            // Asset tag, on a BIOS that has none yet (the stand-in's file removed): a tag with a space
-            // is refused (retry is declined), a plain one reaches the BIOS.
-            File.Delete(Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".bios-settings"));
+            // Asset tag, on a BIOS that has none yet: a tag with a space is refused (retry is
+            // declined), a plain one reaches the BIOS.
+            NewBios();
             dynamic bios = Computer(pex).Bios;
             string before = bios.AssetTag;
             Assert.Equal("AssetTagEditDialog eSettingsMessageBox", Answer(() => Call(sysInfo, "AssetTagPanel_EditButtonClick", null, EventArgs.Empty),
-                Type("BAD TAG"), f => ((System.Windows.Forms.Button)f.Controls.Find("rightButton", true)[0]).PerformClick()));
+                Type("BAD TAG"), PressRight));
             Assert.Equal(before, (string)bios.AssetTag);
             Answer(() => Call(sysInfo, "AssetTagPanel_EditButtonClick", null, EventArgs.Empty), Type("AT-2024/7"));
             Assert.Equal("AT-2024/7", (string)bios.AssetTag);
+        }
+
+        [Fact]
+        public void E4_BootOrderMovesReachTheBios()
+        {
+            NewBios();
+            WithEveryFeature((p, pex) =>
+            {
+                dynamic bios = Computer(pex).Bios;
+                byte[] order = bios.GetBootSequence();
+                Control view = Open(p, pex, 1, "BootOptionView");
+                ListBox list = Find<ListBox>(view, "bootOrderList");
+                Assert.Equal(order.Length, list.Items.Count);
+                // Showing the page writes nothing to the BIOS.
+                string settings = Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".bios-settings");
+                Assert.False(File.Exists(settings) && File.ReadAllText(settings).Contains("FastBoot="));
+                Assert.True(order.Length >= 2, "this machine boots from fewer than two devices");
+
+                object first = list.Items[0];
+                list.SelectedIndex = 0;
+                Call(view, "btnArrowDown_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { order[1], order[0] }, ((byte[])bios.GetBootSequence()).Take(2));
+                Assert.Same(first, list.Items[1]);
+
+                // A move past the end is refused: neither the BIOS nor the list changes.
+                list.SelectedIndex = list.Items.Count - 1;
+                Call(view, "btnArrowDown_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { order[1], order[0] }, ((byte[])bios.GetBootSequence()).Take(2));
+                Assert.Same(first, list.Items[1]);
+
+                ((System.Windows.Forms.CheckBox)Find<Control>(view, "chkFastBoot")).Checked = !(bool)bios.FastBoot;
+                Assert.True((bool)bios.FastBoot);
+            });
+        }
+
+        [Fact]
+        public void E5_BiosPasswordsAreCreatedChangedAndRemovedByTheRules()
+        {
+            NewBios();
+            WithEveryFeature((p, pex) =>
+            {
+                dynamic bios = Computer(pex).Bios;
+                Control view = Open(p, pex, 2, "SecurityView");
+                Func<string, Action> click = name => () => ((System.Windows.Forms.Button)Find<Control>(view, name)).PerformClick();
+                Control supervisor = Find<Control>(view, "btnSupersivorPasswordCreate");
+                Assert.Equal("Create", supervisor.Text);
+
+                Assert.Equal("CreatePasswordDialog eSettingsMessageBox", Answer(click("btnSupersivorPasswordCreate"), Type("sup1"), PressRight));
+                Assert.True(bios.PasswordCheck(0, "sup1"));
+                Assert.Equal("Change", supervisor.Text);
+
+                // A character outside the allowed set is refused; the retry is declined.
+                Assert.Equal("CreatePasswordDialog eSettingsMessageBox", Answer(click("btnUserPasswordCreate"), Type("us#1"), PressRight));
+                Assert.False(bios.PasswordExist(2));
+                Answer(click("btnUserPasswordCreate"), Type("usr1"), PressRight);
+                Assert.True(bios.PasswordCheck(2, "usr1"));
+
+                // The old password is checked first: a wrong one changes nothing.
+                Assert.Equal("ChangePasswordDialog eSettingsMessageBox", Answer(click("btnSupersivorPasswordCreate"), Type("nope", "sup2"), PressRight));
+                Assert.True(bios.PasswordCheck(0, "sup1"));
+                Answer(click("btnSupersivorPasswordCreate"), Type("sup1", "sup2"), PressRight);
+                Assert.True(bios.PasswordCheck(0, "sup2"));
+
+                Assert.Equal("RemovePasswordDialog eSettingsMessageBox", Answer(click("btnUserPasswordRemove"), Type("usr1"), PressRight));
+                Assert.False(bios.PasswordExist(2));
+                Answer(click("btnSupervisorPasswordRemove"), Type("sup2"), PressRight);
+                Assert.False(bios.PasswordExist(0));
+                Assert.Equal("Create", supervisor.Text);
+            });
+        }
+
+        [Fact]
+        public void E6_MonitoringReadsThresholdsDisksAndMemory()
+        {
+            WithEveryFeature((p, pex) =>
+            {
+                // Threshold.xml, read from the current directory, for this machine's board.
+                string dir = Path.Combine(Path.GetTempPath(), "esettings-" + Guid.NewGuid());
+                Directory.CreateDirectory(dir);
+                File.WriteAllLines(Path.Combine(dir, "Threshold.xml"), new[] { "<Matrix>",
+                    "  <Computer Model=\"other\">", "    <CpuSensorIndex>3</CpuSensorIndex>", "  </Computer>",
+                    "  <Computer Model=\"" + (string)Computer(pex).Motherboard.Model.Trim() + "\">", "    <CpuSensorIndex>1</CpuSensorIndex>",
+                    "    <SystemSensorIndex>0</SystemSensorIndex>", "    <Sensor2Upper>71</Sensor2Upper>", "  </Computer>", "</Matrix>" });
+                string cwd = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = dir;
+                Control view;
+                try
+                {
+                    view = Open(p, pex, 3, "MonitoringView");
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = cwd;
+                    Directory.Delete(dir, true);
+                }
+                object presenter = Field(Field(pex.IPluginInst, "mainViewPresenter"), "monitoringPresenter");
+                Assert.Equal(1, Field(presenter, "CpuSensorIndex"));
+                Assert.Equal(0, Field(presenter, "SystemSensorIndex"));
+                Assert.Equal(new[] { 80, 71, 90, 90 }, (int[])Field(presenter, "SensorThreshold"));
+
+                // Disks: this machine's fixed drives, the first one's size and file system.
+                DriveInfo root = new DriveInfo(Environment.GetLogicalDrives()[0]);
+                dynamic disks = Find<Control>(view, "comboHD");
+                Assert.Equal(root.Name + "  " + (root.TotalSize >> 30) + " GB", (string)disks.Items[0].Text);
+                Assert.Equal(File.ReadAllLines("/proc/mounts").Select(l => l.Split(' ')).Last(m => m[1] == root.Name)[2], Find<Control>(view, "labelFileSystemName").Text);
+
+                // Memory: the memory tab runs the updater thread with the real figures.
+                Find<TabControl>(view, "tabMonitoring").SelectedIndex = 4;
+                Assert.True(((Thread)Field(presenter, "memoryUsageThread")).IsAlive);
+                string total = File.ReadAllLines("/proc/meminfo").First(l => l.StartsWith("MemTotal:")).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1];
+                Assert.Equal(" " + long.Parse(total) / 1024 + " MB", Find<Control>(view, "ilblTotalMem").Text);
+
+                // A threshold set on the page is written to the registry.
+                dynamic cpu = Find<Control>(view, "numudCPUTemp");
+                cpu.Value = 77;
+                Assert.Equal(77, Registry.LocalMachine.OpenSubKey(ESettings20).GetValue("Sensor1"));
+                Find<TabControl>(view, "tabMonitoring").SelectedIndex = 0;
+            });
         }
     }
 }
