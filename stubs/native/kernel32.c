@@ -94,8 +94,8 @@ unsigned int GetDriveType(const char *root)
         if ((f = fopen(path, "r"))) { if (!fgets(value, sizeof value, f)) value[0] = '0'; fclose(f); }
         return value[0] == '1' ? 2 : 3;
     }
-    /* a container's root: an overlay of the host's disk */
-    if (!strcmp(fstype, "overlay")) return 3;
+    /* a container's root (an overlay of the host's disk) and pooled disks */
+    if (!strcmp(fstype, "overlay") || !strcmp(fstype, "zfs")) return 3;
     return 0;
 }
 
