@@ -1,8 +1,6 @@
 using System;
-using System.Threading;
 using Alririo.Empowering.eSettings.Model.Interfaces;
 using Alririo.Empowering.eSettings.Model.Interfaces.Computer;
-using log4net;
 
 namespace Alririo.Empowering.eSettings.Model.Providers
 {
@@ -10,23 +8,14 @@ namespace Alririo.Empowering.eSettings.Model.Providers
     /// Temperatures and fans of an Intel QST (Quiet System Technology) board, read through
     /// afscinst.dll.
     /// </summary>
-    public class IntelQSTSensor : ISensor
+    public class IntelQSTSensor : PolledSensor
     {
-        private static readonly ILog logger = LogManager.GetLogger("Intel QST Sensor");
 
         private IAfscInst afsc;
-        private TemperatureData[] temps;
-        private TachoData[] tachos;
         private AFSCSensor[] tempSensors;
         private AFSCSensor[] tachoSensors;
-        private int updateInterval = 3000;
-        private bool updateEnabled = false;
-        private Thread updateWorkerThread = null;
-        private readonly object updateEnableLock = new object();
 
-        public event UpdateEventHandler OnUpdate;
-
-        public IntelQSTSensor(IAfscInst afsc)
+        public IntelQSTSensor(IAfscInst afsc) : base("Intel QST")
         {
             this.afsc = afsc;
             int tempCount, fanCount;
@@ -66,7 +55,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
             updateReadings();
         }
 
-        private void updateReadings()
+        protected override void updateReadings()
         {
             lock (this)
             {
@@ -84,96 +73,6 @@ namespace Alririo.Empowering.eSettings.Model.Providers
             valid = afsc.AfscGetSensorReading(type, index, out value)
                 && afsc.AfscGetSensorHealth(type, index, out health) && health != AfscEnums.AFSC_Health.NON_RECOVERABLE;
             reading = valid ? (int)(sensor != null ? sensor.Value(value) : value) : 0;
-        }
-
-        public int Init()
-        {
-            return 0;
-        }
-
-        public bool UpdateEnabled
-        {
-            get { lock (updateEnableLock) { return updateEnabled; } }
-            set
-            {
-                lock (updateEnableLock)
-                {
-                    updateEnabled = value;
-                    if (updateEnabled && updateWorkerThread == null)
-                    {
-                        updateWorkerThread = new Thread(updateWorker);
-                        updateWorkerThread.Name = "QST sensor data updater thread";
-                        updateWorkerThread.IsBackground = true;
-                        updateWorkerThread.Start();
-                    }
-                    else if (!updateEnabled)
-                        updateWorkerThread = null;
-                }
-            }
-        }
-
-        private void updateWorker()
-        {
-            while (UpdateEnabled)
-            {
-                Thread.Sleep(updateInterval);
-                updateReadings();
-                UpdateEventHandler handler = OnUpdate;
-                if (handler != null)
-                    handler(this, new UpdateEventArgs(UpdatedItem.ALLSENSOR));
-            }
-            logger.Info("QST sensor updater thread stopped");
-        }
-
-        public int UpdateInterval
-        {
-            get { return updateInterval; }
-            set { updateInterval = value; }
-        }
-
-        public int TemperatureCount { get { return temps.Length; } }
-
-        public int TachoCount { get { return tachos.Length; } }
-
-        public TemperatureData GetTemperature(int index)
-        {
-            return temps[index];
-        }
-
-        public TachoData GetTacho(int index)
-        {
-            return tachos[index];
-        }
-
-        public bool SetTemperatureLimit(int index, int upper)
-        {
-            if (index < 0 || index >= temps.Length)
-                return false;
-            temps[index].Upperlimit = upper;
-            return true;
-        }
-
-        public bool SetTachoLimit(int index, int lower)
-        {
-            if (index < 0 || index >= tachos.Length)
-                return false;
-            tachos[index].LowerLimit = lower;
-            return true;
-        }
-
-        public bool Enabled
-        {
-            get { return true; }
-        }
-
-        public void Close()
-        {
-            UpdateEnabled = false;
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
     }
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Threading;
 using Alririo.Empowering.eSettings.Model.Interfaces;
 using Alririo.Empowering.eSettings.Model.Interfaces.Computer;
-using log4net;
 
 namespace Alririo.Empowering.eSettings.Model.Providers
 {
@@ -12,7 +10,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
     /// driver: the chip is found at configuration port 0x2E, its monitor registers through the
     /// runtime block of logical device 0x0A (index/data at base + 0x70/0x71).
     /// </summary>
-    public class SMSCSensor : ISensor
+    public class SMSCSensor : PolledSensor
     {
         private static class TVicPort
         {
@@ -26,20 +24,11 @@ namespace Alririo.Empowering.eSettings.Model.Providers
             public static extern void WritePort(ushort port, byte value);
         }
 
-        private static readonly ILog logger = LogManager.GetLogger("SMSC Sensor");
         private const ushort configPort = 0x2E;
         private const byte smscDeviceId = 0x60;
         private ushort hwmIndex;
-        private TemperatureData[] temps = new TemperatureData[3];
-        private TachoData[] tachos = new TachoData[2];
-        private int updateInterval = 3000;
-        private bool updateEnabled = false;
-        private Thread updateWorkerThread = null;
-        private readonly object updateEnableLock = new object();
 
-        public event UpdateEventHandler OnUpdate;
-
-        public SMSCSensor()
+        public SMSCSensor() : base("SMSC")
         {
             if (!TVicPort.OpenTVicPort())
                 throw new Exception("Non SMSC chip: port driver not available");
@@ -54,6 +43,8 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                 throw new Exception("Non SMSC chip");
             }
             hwmIndex = (ushort)(runtimeBase + 0x70);
+            temps = new TemperatureData[3];
+            tachos = new TachoData[2];
             string[] tempNames = { "Remote1", "Internal", "Remote2" };
             for (int i = 0; i < temps.Length; i++)
             {
@@ -88,7 +79,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
             return TVicPort.ReadPort((ushort)(hwmIndex + 1));
         }
 
-        private void updateReadings()
+        protected override void updateReadings()
         {
             lock (this)
             {
@@ -109,95 +100,10 @@ namespace Alririo.Empowering.eSettings.Model.Providers
             }
         }
 
-        public int Init()
+        public override void Close()
         {
-            return 0;
-        }
-
-        public bool UpdateEnabled
-        {
-            get { lock (updateEnableLock) { return updateEnabled; } }
-            set
-            {
-                lock (updateEnableLock)
-                {
-                    updateEnabled = value;
-                    if (updateEnabled && updateWorkerThread == null)
-                    {
-                        updateWorkerThread = new Thread(updateWorker);
-                        updateWorkerThread.Name = "SMSC sensor data updater thread";
-                        updateWorkerThread.IsBackground = true;
-                        updateWorkerThread.Start();
-                    }
-                    else if (!updateEnabled)
-                        updateWorkerThread = null;
-                }
-            }
-        }
-
-        private void updateWorker()
-        {
-            while (UpdateEnabled)
-            {
-                Thread.Sleep(updateInterval);
-                updateReadings();
-                UpdateEventHandler handler = OnUpdate;
-                if (handler != null)
-                    handler(this, new UpdateEventArgs(UpdatedItem.ALLSENSOR));
-            }
-            logger.Info("SMSC sensor updater thread stopped");
-        }
-
-        public int UpdateInterval
-        {
-            get { return updateInterval; }
-            set { updateInterval = value; }
-        }
-
-        public int TemperatureCount { get { return temps.Length; } }
-
-        public int TachoCount { get { return tachos.Length; } }
-
-        public TemperatureData GetTemperature(int index)
-        {
-            return temps[index];
-        }
-
-        public TachoData GetTacho(int index)
-        {
-            return tachos[index];
-        }
-
-        public bool SetTemperatureLimit(int index, int upper)
-        {
-            if (index < 0 || index >= temps.Length)
-                return false;
-            temps[index].Upperlimit = upper;
-            return true;
-        }
-
-        public bool SetTachoLimit(int index, int lower)
-        {
-            if (index < 0 || index >= tachos.Length)
-                return false;
-            tachos[index].LowerLimit = lower;
-            return true;
-        }
-
-        public bool Enabled
-        {
-            get { return true; }
-        }
-
-        public void Close()
-        {
-            UpdateEnabled = false;
+            base.Close();
             TVicPort.CloseTVicPort();
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
     }
 }
