@@ -509,6 +509,7 @@ namespace Alririo.Empowering.eSettings.Presenters
                     {
                         key = string.Format("{0} {1}", SysInfoStringsResources.Blutooth, numRower.ToString());
                         sysInfoView.AddData(key, organ.Name, normalDataItem);
+                        numRower += 1;
                     }
                 }
             }
