@@ -494,7 +494,7 @@ namespace Alririo.Empowering.Windows.Forms
                 backgroundRect.X = 2;
                 backgroundRect.Y = e.Item.Height / 2;
                 backgroundRect.Height = global::Alririo.Empowering.Windows.Forms.ContextMenuStrip.SeparatorLine.Height;
-                backgroundRect.Width = toolStrip.Width - 2;
+                backgroundRect.Width = e.ToolStrip.Width - 2;
 
                 
                 using (TextureBrush brush = new TextureBrush(global::Alririo.Empowering.Windows.Forms.ContextMenuStrip.SeparatorLine, System.Drawing.Drawing2D.WrapMode.Tile))
