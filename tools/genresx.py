@@ -38,6 +38,8 @@ ABBREV = {'MAXMIZE': 'Maximize', 'ENTERMASK': 'Enter mask', 'EXITMASK': 'Exit ma
 PREFIXES = ('ilbl', 'lbl', 'btn', 'txt', 'chk', 'cb', 'cmb', 'rb', 'pic', 'picbox', 'pnl', 'tab', 'page', 'numud',
             'tsmenu', 'img', 'imgbtn', 'label', 'button', 'panel', 'textbox', 'listview', 'listbox', 'group', 'gb')
 INPUTS = ('TextBox', 'ComboBox', 'NumericUpDown', 'IPAddress', 'DateTimePicker', 'Masked')
+IMAGE = 64  # tools/placeholder.png: an ImageButton takes its image's size, the control library's TabControl
+# puts its pages below a strip and a border of the image's height, its ComboBox draws its text between three pieces
 
 
 def cs_files(folder):
@@ -236,6 +238,10 @@ def layout(mf, files, srcs, root_sizes):
         if k == 'label' and re.search('(?i)msg|message|desc|desp|notice|tip', c):
             return 0, 48
         tw = 7 * max((len(l) for l in t.split('\n')), default=0) + 12
+        if types.get(c, '').endswith('ImageButton'):
+            return IMAGE, IMAGE
+        if types.get(c, '').startswith('Alririo.') and types[c].endswith('ComboBox'):  # text between 3 image pieces
+            return 3 * IMAGE + 160, 20
         if k in ('other', 'box') and types.get(c, '').split('.')[-1] in root_sizes:
             return root_sizes[types[c].split('.')[-1]]
         return {'button': (max(75, tw), 23), 'check': (tw + 24, 20), 'label': (max(tw, 40), 16 * (t.count('\n') + 1) + 4),
@@ -250,9 +256,10 @@ def layout(mf, files, srcs, root_sizes):
         if classify(types.get(c)) == 'tabs':
             sizes = [measure(p, maxw - 8) for p in ch]
             pw, ph = maxw - 8, max(h for _, h in sizes)
+            top = 2 * IMAGE if types.get(c, '').startswith('Alririo.') else 22
             for p in ch:
-                rect[p] = (4, 22, pw, ph)
-            return maxw, ph + 26
+                rect[p] = (4, top, pw, ph)
+            return maxw, ph + top + 4
         inner, x, y, row, used = maxw - 16, 8, 8, 0, 0
         labels = {readable(k).lower(): k for k in ch if classify(types.get(k)) == 'label'}
         pairs = {labels[readable(k).lower()]: k for k in ch if classify(types.get(k)) != 'label' and readable(k).lower() in labels}
