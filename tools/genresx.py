@@ -10,6 +10,7 @@ Strings: the Designer comment's text, else plain text from the key. Images and i
 through ResXFileRef. Designer-form entries: plain values of the cast type, controls laid out top to bottom.
 Each file is written as <base>.resx next to the first source that names the base.
 """
+import glob
 import os, re, struct, sys, zlib
 from xml.sax.saxutils import escape
 
@@ -42,11 +43,16 @@ IMAGE = 64  # tools/placeholder.png: an ImageButton takes its image's size, the 
 # puts its pages below a strip and a border of the image's height, its ComboBox draws its text between three pieces
 
 
-def cs_files(folder):
+def cs_files(folder):  # the sources the folder's project builds (its <Compile Remove> left out)
+    removed = set()
+    for proj in glob.glob(os.path.join(folder, '*.csproj')):
+        for pats in re.findall(r'<Compile Remove="([^"]+)"', open(proj).read()):
+            for pat in pats.split(';'):
+                removed.update(os.path.normpath(f) for f in glob.glob(os.path.join(folder, pat.replace('\\', '/'))))
     for d, dirs, files in os.walk(folder):
         dirs[:] = [x for x in dirs if x not in ('obj', 'bin')]
         for f in sorted(files):
-            if f.endswith('.cs'):
+            if f.endswith('.cs') and os.path.normpath(os.path.join(d, f)) not in removed:
                 yield os.path.join(d, f)
 
 
