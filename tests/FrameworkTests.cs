@@ -171,7 +171,9 @@ namespace Alririo.Tests
             FrameworkPresenter p;
             LaunchBarView bar = Bar.Start(out p);
             PluginExt pex = p.FindPlugin(101);
-            p.LaunchTool(101);
+            // A left press, then the click, on the plug-in's icon.
+            foreach (object[] ev in new[] { new object[] { "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) }, new object[] { "OnClick", EventArgs.Empty } })
+                typeof(Control).GetMethod((string)ev[0], BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pex.AppBtn, new[] { ev[1] });
             Stage stage = Bar.Window<Stage>();
             Assert.Equal(101, stage.PluginID);
             Assert.Same(stage, pex.AppPage.Parent);
