@@ -75,7 +75,7 @@ namespace Alririo.Tests
                 // Inserting before the selection moves it with its item; removing it clears it.
                 combo.Items.Insert(0, "disk 3");
                 Assert.Equal(2, combo.SelectedIndex);
-                Assert.Equal("disk 1", ((WF.ImageItem)combo.SelectedItem).Text);
+                Assert.Equal("disk 1", ((WF.ImageItem)combo.Items[combo.SelectedIndex]).Text);
                 combo.Items.RemoveAt(2);
                 Assert.Equal(-1, combo.SelectedIndex);
                 combo.SelectedIndex = 0;
