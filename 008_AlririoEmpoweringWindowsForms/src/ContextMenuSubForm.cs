@@ -41,7 +41,7 @@ namespace Alririo.Empowering.Windows.Forms
 
 
         private ContextMenuItem _item = null;
-        private ContextMenuForm _parent = null;
+        internal ContextMenuForm _parent = null;
 
         /// <summary>
         /// Guards InitInternal so items are added once even though Load, Activated and Show(Point)
