@@ -4,9 +4,7 @@ namespace System.Management
 {
     public class EventQuery
     {
-        public EventQuery(string query) { QueryString = query; }
-
-        public string QueryString { get; set; }
+        public EventQuery(string query) { }
     }
 
     public class WqlEventQuery : EventQuery
@@ -16,16 +14,13 @@ namespace System.Management
 
     public class EventArrivedEventArgs : EventArgs
     {
-        public ManagementBaseObject NewEvent { get { return null; } }
     }
 
     public delegate void EventArrivedEventHandler(object sender, EventArrivedEventArgs e);
 
     public class ManagementEventWatcher : IDisposable
     {
-        public ManagementEventWatcher(EventQuery query) { Query = query; }
-
-        public EventQuery Query { get; set; }
+        public ManagementEventWatcher(EventQuery query) { }
 
         public event EventArrivedEventHandler EventArrived;
 

@@ -97,7 +97,7 @@ namespace System.Management
     {
         public ObjectQuery(string query) { QueryString = query; }
 
-        public string QueryString { get; set; }
+        public string QueryString { get; private set; }
     }
 
     public class ManagementObjectSearcher : IDisposable

@@ -10,14 +10,9 @@ namespace System.Management
 
     public class ManagementScope
     {
-        public ManagementScope(string path, ConnectionOptions options)
-        {
-            Path = path;
-        }
+        public ManagementScope(string path, ConnectionOptions options) { }
 
         public ManagementScope(string path) : this(path, null) { }
-
-        public string Path { get; private set; }
 
         public void Connect() { }
     }
@@ -26,7 +21,7 @@ namespace System.Management
     {
         public ManagementPath(string path) { Path = path; }
 
-        public string Path { get; set; }
+        public string Path { get; private set; }
     }
 
     public class ObjectGetOptions
