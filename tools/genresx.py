@@ -384,11 +384,10 @@ def placeholders():
 
 
 def main(args):
-    folders = [os.path.join(ROOT, a.rstrip('/')) for a in args] or \
-        [os.path.join(ROOT, d) for d in sorted(os.listdir(ROOT)) if re.match(r'\d{3}_', d) and not d.startswith('013')]
-    placeholders()
     # all folders are read for type names and user-control sizes; only the named ones are written
     allf = [os.path.join(ROOT, d) for d in sorted(os.listdir(ROOT)) if re.match(r'\d{3}_', d) and not d.startswith('013')]
+    folders = [os.path.join(ROOT, a.rstrip('/')) for a in args] or allf
+    placeholders()
     manifests, classes, forms, srcs, sizes = collect(allf)
     extra_keys(manifests, classes, srcs)
     known = {k: t for m in manifests.values() for k, (_, t) in m.entries.items() if t}
