@@ -226,11 +226,7 @@ namespace Alririo.Tests
                     form.Show();
                     tabs.SelectedIndex = 1;
                     form.Refresh();
-                    for (int i = 0; i < 20; i++)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(10);
-                    }
+                    Bar.Pump(() => false, 200);
                     using (Bitmap shot = new Bitmap(form.Width, form.Height))
                         form.DrawToBitmap(shot, new Rectangle(Point.Empty, form.Size));
                     Assert.True(form.Visible && tabs.Visible && page2.Visible && dialog.Visible);

@@ -123,17 +123,6 @@ namespace Alririo.Tests
             return (T)root.Controls.Find(name, true)[0];
         }
 
-        static bool Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            return done();
-        }
-
         /// <summary>Runs act while the dialogs that open are answered in turn; returns their type names.</summary>
         static string Answer(Action act, params Action<Form>[] answers)
         {
@@ -247,7 +236,7 @@ namespace Alririo.Tests
             Control sysInfo = Page(Launch(p, pex), "SysInfoView");
             ListView rows = Rows(sysInfo);
             Func<string[]> shown = () => rows.Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text).ToArray();
-            Assert.True(Pump(() => shown().Contains("Service tag=ST-4711"), 60));
+            Assert.True(Bar.Pump(() => shown().Contains("Service tag=ST-4711"), 60000));
 
             // Every tab opens; the network tab lists this machine's adapters.
             TabControl tabs = Find<TabControl>(sysInfo, "tabSystemInfo");
@@ -257,7 +246,7 @@ namespace Alririo.Tests
                 Application.DoEvents();
             }
             string[] adapters = Directory.GetFileSystemEntries("/sys/class/net").Select(Path.GetFileName).ToArray();
-            Assert.True(Pump(() => shown().Any(r => r.StartsWith("Device Name=")), 10));
+            Assert.True(Bar.Pump(() => shown().Any(r => r.StartsWith("Device Name=")), 10000));
             Assert.All(shown().Where(r => r.StartsWith("Device Name=")), r => Assert.Contains(r.Substring(12), adapters));
             tabs.SelectedIndex = 0;
             Application.DoEvents();

@@ -61,7 +61,7 @@ namespace Alririo.Tests
             return view.Controls.OfType<AmazingButton>().Select(b => (int)b.Tag).ToArray();
         }
 
-        public static void Pump(Func<bool> until, int ms = 15000)
+        public static bool Pump(Func<bool> until, int ms = 15000)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!until() && watch.ElapsedMilliseconds < ms)
@@ -69,6 +69,7 @@ namespace Alririo.Tests
                 Application.DoEvents();
                 Thread.Sleep(5);
             }
+            return until();
         }
 
         public static T Window<T>() where T : Form
@@ -307,7 +308,7 @@ namespace Alririo.Tests
             When<PasswardNeededDialog>(d =>
             {
                 When<WrongPasswordDialog>(w => w.CancelButton.PerformClick());
-                d.PasswordBox.Text = "wrong1";
+                d.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text = "wrong1";
                 d.AcceptButton.PerformClick();
             });
             p.LaunchTool(101);
@@ -315,7 +316,7 @@ namespace Alririo.Tests
 
             When<PasswardNeededDialog>(d =>
             {
-                d.PasswordBox.Text = "abcd12";
+                d.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text = "abcd12";
                 d.AcceptButton.PerformClick();
             });
             p.LaunchTool(101);
