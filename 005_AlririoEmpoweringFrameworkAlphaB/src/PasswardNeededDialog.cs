@@ -50,11 +50,6 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 			this.rightButtonClickHandler += new EventHandler(this.btnCancel_Click);
 		}
 
-		public System.Windows.Forms.TextBox PasswordBox
-		{
-			get { return txtPassword; }
-		}
-
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			if (pwdManager.CheckPassword(this.txtPassword.Text))

@@ -51,11 +51,6 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 			this.rightButtonClickHandler += new EventHandler(this.btnCancel_Click);
 		}
 
-		public System.Windows.Forms.TextBox CurrentPasswordBox
-		{
-			get { return txtCurrent; }
-		}
-
 		private void btnCreate_Click(object sender, EventArgs e)
 		{
 			if (this.txtCurrent != null && !pwdManager.CheckPassword(this.txtCurrent.Text))

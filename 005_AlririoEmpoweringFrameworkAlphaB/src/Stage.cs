@@ -14,7 +14,6 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 	{
 		private const int margin = 8;
 
-		private IFrameworkPresenter presenter;
 		private System.Windows.Forms.PictureBox formImage;
 		private System.Windows.Forms.PictureBox formTextImage;
 		private System.Windows.Forms.Panel funcPanel;
@@ -23,7 +22,6 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 
 		public Stage(IFrameworkPresenter p)
 		{
-			this.presenter = p;
 			this.formImage = new System.Windows.Forms.PictureBox();
 			this.formTextImage = new System.Windows.Forms.PictureBox();
 			this.funcPanel = new System.Windows.Forms.Panel();
@@ -121,11 +119,6 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 		void IStageView.Close()
 		{
 			this.Close();
-		}
-
-		bool IStageView.Visible
-		{
-			get { return this.Visible; }
 		}
 
 		#endregion

@@ -13,7 +13,5 @@ namespace Alririo.Empowering.Framework.Presenter
 		}
 
 		DialogResult ShowDialog(IWin32Window owner);
-
-		void Close();
 	}
 }

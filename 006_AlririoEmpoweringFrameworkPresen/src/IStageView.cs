@@ -10,11 +10,6 @@ namespace Alririo.Empowering.Framework.Presenter
 	{
 		event EventHandler Closed;
 
-		bool Visible
-		{
-			get;
-		}
-
 		/// <summary>
 		/// ID of the plug-in shown, 0 while none is.
 		/// </summary>
