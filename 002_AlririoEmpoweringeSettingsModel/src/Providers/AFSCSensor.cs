@@ -19,14 +19,8 @@ namespace Alririo.Empowering.eSettings.Model.Providers
         public AfscEnums.AFSC_Function Function { get { return function; } }
 
         /// <summary>
-        /// Readings are offsets from NominalReadings rather than values.
-        /// </summary>
-        public bool IsRelativeReadings { get { return isRelativeReadings; } }
-
-        public float NominalReadings { get { return nominalReadings; } }
-
-        /// <summary>
-        /// A reading as a value, the nominal value added where readings are relative.
+        /// A reading as a value: where the sensor's readings are relative (offsets from its
+        /// nominal reading), the nominal value is added.
         /// </summary>
         public float Value(float reading)
         {
