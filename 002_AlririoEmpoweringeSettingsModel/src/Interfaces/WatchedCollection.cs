@@ -11,9 +11,9 @@ namespace Alririo.Empowering.eSettings.Model.Interfaces
     public abstract class WatchedCollection : CollectionBase
     {
         /// <summary>
-        /// Set by the provider; null when the list is never refreshed.
+        /// Set by Watch; null when the list is never refreshed.
         /// </summary>
-        protected ManagementEventWatcher watcher = null;
+        private ManagementEventWatcher watcher = null;
         private bool watcherEnable = false;
 
         public event EventHandler OnUpdate;
@@ -38,13 +38,25 @@ namespace Alririo.Empowering.eSettings.Model.Interfaces
         }
 
         /// <summary>
-        /// Reports a refreshed list.
+        /// Reads the list, and makes the provider's watcher on the WMI class read it again and
+        /// report the refreshed list.
         /// </summary>
-        protected void Update()
+        protected void Watch(string wmiClass, Action read)
         {
-            EventHandler handler = OnUpdate;
-            if (handler != null)
-                handler(this, EventArgs.Empty);
+            read();
+            watcher = new ManagementEventWatcher(new WqlEventQuery("Select * from __InstanceOperationEvent WITHIN 5 "
+                + "WHERE TargetInstance ISA \"" + wmiClass + "\""));
+            watcher.EventArrived += delegate
+            {
+                lock (this)
+                {
+                    Clear();
+                    read();
+                }
+                EventHandler handler = OnUpdate;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            };
         }
     }
 }

@@ -32,10 +32,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
     {
         public WMIAudioCollection() : base()
         {
-            load();
-            watcher = new ManagementEventWatcher(new WqlEventQuery("Select * from __InstanceOperationEvent WITHIN 5 "
-                + "WHERE TargetInstance ISA \"Win32_SoundDevice\""));
-            watcher.EventArrived += new EventArrivedEventHandler(watcher_EventArrived);
+            Watch("Win32_SoundDevice", load);
         }
 
         private void load()
@@ -44,16 +41,6 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                 foreach (ManagementObject mo in searcher.Get())
                     Add(new WMIAudio(System.Convert.ToString(mo["Name"]), System.Convert.ToString(mo["Status"]),
                         WMIStatus.GetStatusInfo(System.Convert.ToString(mo["StatusInfo"]))));
-        }
-
-        private void watcher_EventArrived(object sender, EventArrivedEventArgs e)
-        {
-            lock (this)
-            {
-                Clear();
-                load();
-            }
-            Update();
         }
     }
 }

@@ -31,10 +31,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
     {
         public WMIModemCollection() : base()
         {
-            load();
-            watcher = new ManagementEventWatcher(new WqlEventQuery("Select * from __InstanceOperationEvent WITHIN 5 "
-                + "WHERE TargetInstance ISA \"Win32_POTSModem\""));
-            watcher.EventArrived += new EventArrivedEventHandler(watcher_EventArrived);
+            Watch("Win32_POTSModem", load);
         }
 
         private void load()
@@ -42,16 +39,6 @@ namespace Alririo.Empowering.eSettings.Model.Providers
             using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_POTSModem"))
                 foreach (ManagementObject mo in searcher.Get())
                     Add(new WMIModem(Convert.ToString(mo["Name"]), Convert.ToString(mo["DriverVersion"])));
-        }
-
-        private void watcher_EventArrived(object sender, EventArrivedEventArgs e)
-        {
-            lock (this)
-            {
-                Clear();
-                load();
-            }
-            Update();
         }
     }
 }

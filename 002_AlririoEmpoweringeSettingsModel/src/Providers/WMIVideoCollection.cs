@@ -13,10 +13,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
     {
         public WMIVideoCollection() : base()
         {
-            load();
-            watcher = new ManagementEventWatcher(new WqlEventQuery("Select * from __InstanceOperationEvent WITHIN 5 "
-                + "WHERE TargetInstance ISA \"Win32_VideoController\""));
-            watcher.EventArrived += new EventArrivedEventHandler(watcher_EventArrived);
+            Watch("Win32_VideoController", load);
         }
 
         private void load()
@@ -27,16 +24,6 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                         Convert.ToInt32(mo["CurrentHorizontalResolution"]), Convert.ToInt32(mo["CurrentVerticalResolution"]),
                         Convert.ToInt32(mo["CurrentBitsPerPixel"]), Convert.ToString(mo["Status"]),
                         WMIStatus.GetStatusInfo(Convert.ToString(mo["StatusInfo"]))));
-        }
-
-        private void watcher_EventArrived(object sender, EventArrivedEventArgs e)
-        {
-            lock (this)
-            {
-                Clear();
-                load();
-            }
-            Update();
         }
     }
 }
