@@ -57,20 +57,20 @@ namespace Alririo.Empowering.eSettings.Model
         /// <summary>
         /// The flags are taken as written; the model does not decide them from the machine.
         /// </summary>
-        public bool FullOverride { get { return fullOverride; } set { fullOverride = value; } }
+        public bool FullOverride { get { return fullOverride; } }
 
         public bool IsLite { get { return isLite; } set { isLite = value; } }
 
-        public bool HaveSystemInfo { get { return haveSystemInfo; } set { haveSystemInfo = value; } }
+        public bool HaveSystemInfo { get { return haveSystemInfo; } }
 
-        public bool HaveBootOption { get { return haveBootOption && !isLite; } set { haveBootOption = value; } }
+        public bool HaveBootOption { get { return haveBootOption && !isLite; } }
 
         public bool HaveSecurity { get { return haveSecurity && !isLite; } set { haveSecurity = value; } }
 
         public bool HaveMonitoring { get { return haveMonitoring && !isLite; } set { haveMonitoring = value; } }
 
-        public bool BypassAssetTag { get { return bypassAssetTag; } set { bypassAssetTag = value; } }
+        public bool BypassAssetTag { get { return bypassAssetTag; } }
 
-        public bool EnableAssetTagEditAlways { get { return enableAssetTagEditAlways; } set { enableAssetTagEditAlways = value; } }
+        public bool EnableAssetTagEditAlways { get { return enableAssetTagEditAlways; } }
     }
 }

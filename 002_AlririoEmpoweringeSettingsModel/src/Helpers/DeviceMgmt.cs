@@ -25,15 +25,7 @@ namespace Alririo.Empowering.eSettings.Model.Helpers
     /// </summary>
     public class DeviceClass
     {
-        private Guid classGuid;
         private List<Device> devices = new List<Device>();
-
-        public DeviceClass(Guid classGuid)
-        {
-            this.classGuid = classGuid;
-        }
-
-        public Guid ClassGuid { get { return classGuid; } }
 
         public List<Device> Devices { get { return devices; } }
     }
@@ -45,7 +37,7 @@ namespace Alririo.Empowering.eSettings.Model.Helpers
     {
         public static DeviceClass GetDeviceClass(Guid classGuid)
         {
-            DeviceClass dc = new DeviceClass(classGuid);
+            DeviceClass dc = new DeviceClass();
             IntPtr set = NativeMethods.SetupApi.SetupDiGetClassDevs(ref classGuid, IntPtr.Zero, IntPtr.Zero, NativeMethods.SetupApi.DIGCF_PRESENT);
             if (set == NativeMethods.SetupApi.INVALID_HANDLE_VALUE)
                 return dc;
