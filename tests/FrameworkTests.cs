@@ -403,7 +403,7 @@ namespace Alririo.Tests
             string[] lines = null;
             When<About>(a =>
             {
-                lines = a.Items.Cast<string>().ToArray();
+                lines = a.Controls.OfType<System.Windows.Forms.ListBox>().Single().Items.Cast<string>().ToArray();
                 a.AcceptButton.PerformClick();
             });
             p.ShowAbout();

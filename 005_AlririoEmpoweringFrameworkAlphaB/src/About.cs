@@ -35,11 +35,6 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 			this.rightButtonClickHandler += new EventHandler(this.btnOK_Click);
 		}
 
-		public System.Windows.Forms.ListBox.ObjectCollection Items
-		{
-			get { return list.Items; }
-		}
-
 		public void AddItem(StringCollection stringcollection)
 		{
 			foreach (string line in stringcollection)
