@@ -15,7 +15,6 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 		private const string searchURL = "http://www.google.com/search?q=";
 
 		public System.Windows.Forms.TextBox textField;
-		private Form bar;
 		private Point offset;
 
 		public AlririoGoogleBar()
@@ -39,7 +38,6 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 		/// </summary>
 		public void Initialize(Form owner, Point offset)
 		{
-			this.bar = owner;
 			this.offset = offset;
 			this.Owner = owner;
 			this.Location = new Point(owner.Left + offset.X, owner.Top + offset.Y);
@@ -92,7 +90,7 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 
 		private void bar_LocationChanged(object sender, EventArgs e)
 		{
-			this.Location = new Point(this.bar.Left + this.offset.X, this.bar.Top + this.offset.Y);
+			this.Location = new Point(this.Owner.Left + this.offset.X, this.Owner.Top + this.offset.Y);
 		}
 
 		private void textField_KeyDown(object sender, KeyEventArgs e)
