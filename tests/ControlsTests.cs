@@ -185,6 +185,26 @@ namespace Alririo.Tests
         }
 
         [Fact]
+        public void IconPopupClosesWhileItHasTheFocus()
+        {
+            using (Form form = new Form())
+            {
+                WF.AmazingButton icon = new WF.AmazingButton { ExpandImage = new Bitmap(24, 24), NameImage = new Bitmap(60, 16) };
+                form.Controls.Add(icon);
+                form.Show();
+                typeof(Control).GetMethod("OnMouseHover", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(icon, new object[] { EventArgs.Empty });
+                Form popup = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "AmazingForm");
+                popup.Activate();
+                Bar.Pump(() => popup.Focused, 2000);
+                // Closing disposes the popup, which loses the focus on the way.
+                popup.Close();
+                Assert.True(popup.IsDisposed);
+                Assert.True(icon.Visible);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void FormOfEveryKindOfControlIsShownAndPainted()
         {
             List<Exception> errors = new List<Exception>();

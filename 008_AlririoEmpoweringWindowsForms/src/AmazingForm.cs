@@ -176,7 +176,8 @@ namespace Alririo.Empowering.Windows.Forms
 
         private void AmazingForm_LostFocus(object sender, EventArgs e)
         {
-            if (!isMousedown)
+            // Mono raises LostFocus again while Close disposes the form: closing then would recurse.
+            if (!isMousedown && !Disposing)
             {
                 Owner = null;
                 Close();
