@@ -148,7 +148,10 @@ namespace Alririo.Tests
             Bar.Register("TestPlugin2", 102, 1);
             Bar.Register("Missing", 103, 3);
             FrameworkPresenter p;
-            Assert.Equal(new[] { 102, 101 }, Bar.Icons(Bar.Start(out p)));
+            LaunchBarView bar = Bar.Start(out p);
+            Assert.Equal(new[] { 102, 101 }, Bar.Icons(bar));
+            // The bar takes its background art's size: each icon lies inside it.
+            Assert.All(bar.Controls.OfType<AmazingButton>(), b => Assert.True(bar.ClientRectangle.Contains(b.Bounds), b.Bounds + " in " + bar.ClientRectangle));
             Bar.CloseAll();
 
             string ini = Path.Combine(Application.StartupPath, "Configuration File.ini");

@@ -7,7 +7,8 @@ Per manifest base name it collects every key the C# code reads and its type:
   - new [Component]ResourceManager(typeof(X)) (base = X's full name) with var.GetObject/GetString/ApplyResources;
   - other managers held in a variable or field (var.GetString("KEY")).
 Strings: the Designer comment's text, else plain text from the key. Images and icons: tools/placeholder.png/.ico
-through ResXFileRef. Designer-form entries: plain values of the cast type, controls laid out top to bottom.
+(the launch bar's: placeholder-WxH.png, sized by art_size) through ResXFileRef. Designer-form entries:
+plain values of the cast type, controls laid out top to bottom.
 Each file is written as <base>.resx next to the first source that names the base.
 """
 import glob
@@ -329,7 +330,7 @@ def value(key, typ, text, mf, rect, types, kids, rel):
             return 'string', 'Item %s' % (prop[5:] or '0')
         return 'string', text if text is not None else plain(key)
     if short in ('Image', 'Bitmap', 'Icon', 'Cursor'):
-        f = 'placeholder.ico' if short == 'Icon' else 'placeholder.png'
+        f = 'placeholder.ico' if short == 'Icon' else png(*art_size(mf.base, key))
         t = 'System.Drawing.Icon' if short == 'Icon' else 'System.Drawing.Bitmap'
         return 'System.Resources.ResXFileRef, System.Windows.Forms', os.path.join(rel, f).replace('\\', '/') + ';' + t + DRAW
     full = PRIM.get(short) or ('System.Drawing.' + short if short in DRAWING else 'System.Windows.Forms.' + short)
@@ -368,15 +369,36 @@ HEAD = '''<?xml version="1.0" encoding="utf-8"?>
 '''
 
 
-def placeholders():
-    png = os.path.join(TOOLS, 'placeholder.png')
-    if not os.path.exists(png):  # 64x64 opaque grey (wide enough for the launch bar's cut at x=60); its
-        # white top-left pixel is the colour key, so colour-keyed regions made from it are not empty
+def art_size(base, key):  # the launch bar's art, of the size its layout code (LaunchBarViewEx) gives it: plug-in
+    # icons 24x24, the minimize button 15x15; the bar takes its background's size: n icons from x=65, 39 apart, then
+    # the minimize button 45 px in from the right edge, or in Google mode (BGImage{n}AP, BKImageShrink{n}) the 95 px
+    # search bar 7 px left of the minimize button at 48 px in; 64 high holds the eLogo (y 17, 40 high)
+    if base.endswith(('Host.Properties.Resources', 'Plugin.Resources.eSettingsPlugin')):
+        return 24, 24
+    m = re.match(r'(?:BGImage(\d)AP|BKImageShrink(\d)|BGImageNoGoogle(?:Consumer)?(?:Shrink)?(\d)(?:NT)?)$', key)
+    if not base.endswith('LaunchBarResources') or not (m or key.startswith('minimum_')):
+        return IMAGE, IMAGE
+    if not m:
+        return 15, 15
+    n = int(m.group(1) or m.group(2) or m.group(3))
+    return 65 + 39 * n + (45 if m.group(3) else 48 + 7 + 95), IMAGE
+
+
+def png(w, h):  # opaque grey (wide enough for the launch bar's cut at x=60; the bar's icons darker, to show on
+    # it); its white top-left pixel is the colour key, so colour-keyed regions made from it are not empty
+    name = 'placeholder.png' if (w, h) == (IMAGE, IMAGE) else 'placeholder-%dx%d.png' % (w, h)
+    path = os.path.join(TOOLS, name)
+    if not os.path.exists(path):
         chunk = lambda t, d: struct.pack('>I', len(d)) + t + d + struct.pack('>I', zlib.crc32(t + d))
-        grey = b'\xd4\xd0\xc8\xff'
-        raw = b''.join(b'\0' + (b'\xff' * 4 if y == 0 else grey) + grey * 63 for y in range(64))
-        open(png, 'wb').write(b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', 64, 64, 8, 6, 0, 0, 0))
-                              + chunk(b'IDAT', zlib.compress(raw)) + chunk(b'IEND', b''))
+        grey = b'\xd4\xd0\xc8\xff' if h == IMAGE else b'\x80\x80\x80\xff'
+        raw = b''.join(b'\0' + (b'\xff' * 4 if y == 0 else grey) + grey * (w - 1) for y in range(h))
+        open(path, 'wb').write(b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', w, h, 8, 6, 0, 0, 0))
+                               + chunk(b'IDAT', zlib.compress(raw)) + chunk(b'IEND', b''))
+    return name
+
+
+def placeholders():
+    png(IMAGE, IMAGE)
     ico = os.path.join(TOOLS, 'placeholder.ico')
     if not os.path.exists(ico):  # 16x16 32-bit, transparent, classic BMP form
         bmp = struct.pack('<IiiHHIIiiII', 40, 16, 32, 1, 32, 0, 0, 0, 0, 0, 0) + b'\0' * (16 * 16 * 4) + b'\0' * (16 * 4)
