@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -88,6 +89,46 @@ namespace Alririo.Tests
         {
             return (int)pex.IPluginInst.GetType().GetField(name).GetValue(pex.IPluginInst);
         }
+
+        /// <summary>Whether X shows the form's window: it and every window above it are mapped.</summary>
+        public static bool Viewable(Form form)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            try
+            {
+                XWindowAttributes attributes;
+                XGetWindowAttributes(display, form.Handle, out attributes);
+                return attributes.map_state == 2;
+            }
+            finally
+            {
+                XCloseDisplay(display);
+            }
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        struct XWindowAttributes
+        {
+            public int x, y, width, height, border_width, depth;
+            public IntPtr visual, root;
+            public int c_class, bit_gravity, win_gravity, backing_store;
+            public IntPtr backing_planes, backing_pixel;
+            public int save_under;
+            public IntPtr colormap;
+            public int map_installed, map_state;
+            public IntPtr all_event_masks, your_event_mask, do_not_propagate_mask;
+            public int override_redirect;
+            public IntPtr screen;
+        }
+
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11.so.6")]
+        static extern int XGetWindowAttributes(IntPtr display, IntPtr window, out XWindowAttributes attributes);
+
+        [DllImport("libX11.so.6")]
+        static extern int XCloseDisplay(IntPtr display);
 
         public static void CloseAll()
         {
@@ -205,7 +246,7 @@ namespace Alririo.Tests
             TestRegistry.Clear();
             Bar.Register("TestPlugin", 101, 0);
             FrameworkPresenter p;
-            Bar.Start(out p);
+            LaunchBarView bar = Bar.Start(out p);
             p.SwitchState();
             Assert.Equal(ViewState.Masked, p.CurrentViewState);
             Assert.NotNull(Bar.Window<Paper>());
@@ -219,10 +260,18 @@ namespace Alririo.Tests
             Assert.Equal(60, Bar.Value(Registry.CurrentUser, plugin, "WidgetY"));
             Assert.Equal("Enable", Bar.Value(Registry.CurrentUser, plugin, "WidgetState"));
 
-            p.SwitchState();
-            Bar.Pump(() => false, 100);
-            Assert.Equal(ViewState.Normal, p.CurrentViewState);
-            Assert.Null(Bar.Window<Paper>());
+            // Leaving the mask, and again after a second Expose, the bar stays on the desktop.
+            for (int i = 0; i < 2; i++)
+            {
+                if (i > 0)
+                    p.SwitchState();
+                Assert.NotNull(Bar.Window<Paper>());
+                p.SwitchState();
+                Bar.Pump(() => false, 100);
+                Assert.Equal(ViewState.Normal, p.CurrentViewState);
+                Assert.Null(Bar.Window<Paper>());
+                Assert.True(Bar.Viewable(bar));
+            }
             Bar.CloseAll();
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -374,6 +375,12 @@ namespace Alririo.Empowering.Framework.Presenter
 						IPaperView closing = paper;
 						paper = null;
 						closing.Close();
+					}
+					// Mono moves a form that leaves its owner's owned forms under a hidden window; a new
+					// window handle puts the bar back on the desktop.
+					if (Type.GetType("Mono.Runtime") != null)
+					{
+						typeof(Control).GetMethod("RecreateHandle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
 					}
 					view.NormalElogoTooltip();
 					break;
