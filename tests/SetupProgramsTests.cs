@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -62,29 +63,45 @@ namespace Alririo.Tests
             }
         }
 
+        /// <summary>The launchers running, by their command line.</summary>
+        static Process[] Launchers()
+        {
+            return Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(id => id.All(char.IsDigit))
+                .Where(id => { try { return File.ReadAllText("/proc/" + id + "/cmdline").Contains("Framework.Launcher.exe"); } catch (IOException) { return false; } })
+                .Select(id => Process.GetProcessById(int.Parse(id))).ToArray();
+        }
+
         [Fact]
         public void ScrollLockStartsLauncherFromBaseFolderOnlyWhenItExists()
         {
             TestRegistry.Clear();
             string folder = Path.Combine(Path.GetTempPath(), "sysmon-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            string marker = Path.Combine(folder, "started");
             using (RegistryKey k = Registry.LocalMachine.CreateSubKey(TestRegistry.Framework20))
                 k.SetValue("BaseFolder", folder);
-
             using (Monitor monitor = new Monitor())
                 monitor.PressHotKey();
-            Thread.Sleep(500);
-            Assert.False(File.Exists(marker));
+            Assert.Empty(Launchers());
 
-            string launcher = Path.Combine(folder, "Framework.Launcher.exe");
-            File.WriteAllText(launcher, "#!/bin/sh\ntouch '" + marker + "'\n");
-            Process.Start("chmod", "+x '" + launcher + "'").WaitForExit();
+            // BaseFolder as the set-up step writes it: the output folder, where the launcher is.
+            TestRegistry.Clear();
+            string output = Path.GetDirectoryName(typeof(SysMonitor.SysMonitor).Assembly.Location);
+            Process.Start("bash", "'" + Path.Combine(output, "..", "setup.sh") + "' '" + output + "'").WaitForExit();
             using (Monitor monitor = new Monitor())
                 monitor.PressHotKey();
-            for (int i = 0; i < 50 && !File.Exists(marker); i++)
+            // The launcher runs up to its vendor check, which writes Alririo=0 on this machine.
+            object flag = null;
+            for (int i = 0; i < 300 && flag == null; i++)
+            {
                 Thread.Sleep(100);
-            Assert.True(File.Exists(marker));
+                using (RegistryKey k = Registry.LocalMachine.OpenSubKey(TestRegistry.Framework20))
+                    flag = k.GetValue("Alririo");
+            }
+            Process[] launchers = Launchers();
+            foreach (Process launcher in launchers)
+                launcher.Kill();
+            Assert.Equal(0, flag);
+            Assert.Single(launchers);
         }
     }
 }
