@@ -207,8 +207,12 @@ namespace Alririo.Tests
 
                 buttons[3].Checked = true;
                 Application.DoEvents();
-                Assert.True(Page(main, "MonitoringView").Visible);
+                Control monitoring = Page(main, "MonitoringView");
+                Assert.True(monitoring.Visible);
                 Assert.False(sysInfo.Visible);
+                // The Stage holds the page it shows.
+                Stage stage = Bar.Window<Stage>();
+                Assert.True(stage.ClientRectangle.Contains(stage.RectangleToClient(monitoring.RectangleToScreen(monitoring.ClientRectangle))));
 
                 // While LAN-scope manages the machine, Boot option is refused with the notice.
                 Computer(everything).LanscopeManaged = true;

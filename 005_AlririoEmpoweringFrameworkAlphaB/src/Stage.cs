@@ -79,20 +79,33 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 				this.funcPanel.Size = new Size(width, y);
 
 				this.page = pex.AppPage;
-				int pageHeight = 0;
 				if (this.page != null)
 				{
 					this.page.Location = new Point(this.funcPanel.Right + margin, top);
 					this.Controls.Add(this.page);
-					pageHeight = this.page.Height;
+					this.page.SizeChanged += new EventHandler(this.page_SizeChanged);
 				}
-				int right = (this.page != null ? this.page.Right : this.funcPanel.Right);
-				this.ClientSize = new Size(Math.Max(right, this.formTextImage.Right) + margin,
-					top + Math.Max(pageHeight, this.funcPanel.Height) + margin);
+				this.FitPage();
 			}
 			this.ResumeLayout(true);
 			this.Show();
 			this.Activate();
+		}
+
+		/// <summary>
+		/// The window holds the page, which takes the size of the part of the plug-in it shows.
+		/// </summary>
+		private void FitPage()
+		{
+			int right = (this.page != null ? this.page.Right : this.funcPanel.Right);
+			int bottom = (this.page != null ? this.page.Bottom : this.funcPanel.Top);
+			this.ClientSize = new Size(Math.Max(right, this.formTextImage.Right) + margin,
+				Math.Max(bottom, this.funcPanel.Bottom) + margin);
+		}
+
+		private void page_SizeChanged(object sender, EventArgs e)
+		{
+			this.FitPage();
 		}
 
 		/// <summary>
@@ -102,6 +115,7 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 		{
 			if (this.page != null)
 			{
+				this.page.SizeChanged -= new EventHandler(this.page_SizeChanged);
 				this.Controls.Remove(this.page);
 				this.page = null;
 			}
