@@ -39,6 +39,7 @@ ABBREV = {'MAXMIZE': 'Maximize', 'ENTERMASK': 'Enter mask', 'EXITMASK': 'Exit ma
           'C_Normal': '\u00b0C', 'C_Error': '\u00b0C'}
 PREFIXES = ('ilbl', 'lbl', 'btn', 'txt', 'chk', 'cb', 'cmb', 'rb', 'pic', 'picbox', 'pnl', 'tab', 'page', 'numud',
             'tsmenu', 'img', 'imgbtn', 'label', 'button', 'panel', 'textbox', 'listview', 'listbox', 'group', 'gb')
+PASSWORD = '(?i)passw|pwd|confirm'  # a password box, or the box that confirms it
 INPUTS = ('TextBox', 'ComboBox', 'NumericUpDown', 'IPAddress', 'DateTimePicker', 'Masked')
 IMAGE = 64  # tools/placeholder.png: an ImageButton takes its image's size, the control library's TabControl
 # puts its pages below a strip and a border of the image's height, its ComboBox draws its text between three pieces
@@ -235,12 +236,22 @@ def layout(mf, files, srcs, root_sizes):
         if c in parent:
             kids.setdefault(parent[c], []).append(c)
     rect = {}
+    src = ''.join(srcs[f] for f in files)
+    shared = re.findall(r'\.TabPages\[\w+\]\.Controls\.Add\(\s*this\.(\w+)\s*\)', src)
 
     def text_of(c):
         t = mf.entries.get(c + '.Text')
-        return ((t and t[1]) or readable(c)) if t or ('@' + c in mf.entries and classify(types.get(c)) != 'input') else ''
+        t = ((t and t[1]) or readable(c)) if t or ('@' + c in mf.entries and classify(types.get(c)) != 'input') else ''
+        m = re.search(r'\b%s\.Text\s*=\s*[\w.]+\.GetString\(\s*"([^"]+)"' % c, src)  # a longer text the code gives it
+        return max(t, plain(m.group(1)), key=len) if m else t
 
     def leaf(c):
+        hs = [int(n) for n in re.findall(r'\b%s\.Size\s*=\s*new\s+Size\([^;]*,\s*(\d+)\)\s*;' % c, src)]
+        if hs:  # the tallest the code makes it
+            return leaf_size(c)[0], max(hs)
+        return leaf_size(c)
+
+    def leaf_size(c):
         k, t = classify(types.get(c)), text_of(c)
         if k == 'label' and re.search('(?i)msg|message|desc|desp|notice|tip', c):
             return 0, 48
@@ -268,6 +279,9 @@ def layout(mf, files, srcs, root_sizes):
                 rect[p] = (4, top, pw, ph)
             return maxw, ph + top + 4
         inner, x, y, row, used = maxw - 16, 8, 8, 0, 0
+        if classify(types.get(c)) == 'page':  # below the controls the code moves onto every tab page
+            y = max([rect[k][1] + rect[k][3] + 6 for k in shared if k in rect and parent[k] != c and
+                     classify(types.get(k)) != 'button'] + [y])
         labels = {readable(k).lower(): k for k in ch if classify(types.get(k)) == 'label'}
         pairs = {labels[readable(k).lower()]: k for k in ch if classify(types.get(k)) != 'label' and readable(k).lower() in labels}
         ch = [k for k in ch if k not in pairs.values()]
@@ -275,9 +289,18 @@ def layout(mf, files, srcs, root_sizes):
             ch.insert(ch.index(l) + 1, k)
         lw = max([leaf(l)[0] for l in pairs] + [0])
         ch = [k for k in ch if classify(types.get(k)) != 'button'] + [k for k in ch if classify(types.get(k)) == 'button']
+        pics = [k for k in ch if classify(types.get(k)) == 'pic']
+        msgs = [k for k in ch if classify(types.get(k)) == 'label' and leaf(k)[0] == 0]
+        beside = msgs[0] if len(pics) == len(msgs) == 1 else None  # an icon's message, right of it: 66 px on, as
+        if beside:  # eSettingsMessageBox moves it back that far when it shows no icon
+            ch.remove(pics[0]); ch.insert(ch.index(beside), pics[0])
         column, prev = len(ch) <= 12, None  # few controls: one per row (a label and its field share one)
         for k in ch:
             w, h = measure(k, inner)
+            if k == beside:
+                rect[k] = (rect[prev][0] + 66, y, inner - 66, h)
+                x, y, row, used = 8, y + max(row, h) + 6, 0, maxw
+                continue
             if k in pairs:
                 w = lw
             if (k in pairs or column and k not in pairs.values() and not (classify(types.get(k)) == 'button' ==
@@ -295,7 +318,6 @@ def layout(mf, files, srcs, root_sizes):
                 x, y, row = 8, y + h + 6, 0
         return used, y + row + 8
 
-    src = ''.join(srcs[f] for f in files)
     dialog = re.search(r'class\s+%s\s*:\s*(?:\w+\.)*\w*(?:Form|Dialog|Template|MessageBox)\b' % mf.form, src)
     root_w = 420 if dialog else 680 if any(classify(types.get(k)) == 'tabs' for k in kids.get('$this', [])) else 640
     w, h = measure('$this', root_w)
@@ -344,7 +366,7 @@ def value(key, typ, text, mf, rect, types, kids, rel):
             return full + asm, '200'
         return full + asm, str(INT_DEFAULT.get(prop, 0))
     if short == 'char':  # empty: '\0', no masking, but for password fields
-        return full + asm, '*' if re.search('(?i)passw|pwd', ctl) else ''
+        return full + asm, '*' if re.search(PASSWORD, ctl) else ''
     if short == 'Point':
         return full + asm, '%d, %d' % (r[:2] if r and ctl != '$this' else (0, 0))
     if short == 'Size':
@@ -369,12 +391,14 @@ HEAD = '''<?xml version="1.0" encoding="utf-8"?>
 '''
 
 
-def art_size(base, key):  # the launch bar's art, of the size its layout code (LaunchBarViewEx) gives it: plug-in
+def art_size(base, key):  # art of the size its layout code gives it. The launch bar (LaunchBarViewEx): plug-in
     # icons 24x24, the minimize button 15x15; the bar takes its background's size: n icons from x=65, 39 apart, then
     # the minimize button 45 px in from the right edge, or in Google mode (BGImage{n}AP, BKImageShrink{n}) the 95 px
     # search bar 7 px left of the minimize button at 48 px in; 64 high holds the eLogo (y 17, 40 high)
     if base.endswith(('Host.Properties.Resources', 'Plugin.Resources.eSettingsPlugin')):
         return 24, 24
+    if base.endswith('Forms.Button.ButtonRes'):  # a button's left, middle and right pieces: its 12 px text
+        return 12, 30  # margin wide, as high as DialogTemplate makes its buttons
     m = re.match(r'(?:BGImage(\d)AP|BKImageShrink(\d)|BGImageNoGoogle(?:Consumer)?(?:Shrink)?(\d)(?:NT)?)$', key)
     if not base.endswith('LaunchBarResources') or not (m or key.startswith('minimum_')):
         return IMAGE, IMAGE
@@ -390,7 +414,7 @@ def png(w, h):  # opaque grey (wide enough for the launch bar's cut at x=60; the
     path = os.path.join(TOOLS, name)
     if not os.path.exists(path):
         chunk = lambda t, d: struct.pack('>I', len(d)) + t + d + struct.pack('>I', zlib.crc32(t + d))
-        grey = b'\xd4\xd0\xc8\xff' if h == IMAGE else b'\x80\x80\x80\xff'
+        grey = b'\xd4\xd0\xc8\xff' if h >= 30 else b'\x80\x80\x80\xff'
         raw = b''.join(b'\0' + (b'\xff' * 4 if y == 0 else grey) + grey * (w - 1) for y in range(h))
         open(path, 'wb').write(b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', w, h, 8, 6, 0, 0, 0))
                                + chunk(b'IDAT', zlib.compress(raw)) + chunk(b'IEND', b''))
@@ -436,8 +460,10 @@ def main(args):
                 ctl = key[1:]
                 if ctl != '$this' and ctl not in types:
                     continue  # a control of the base class: its own resources lay it out
-                for prop, t in (('Location', 'Point'), ('Size', 'Size'), ('Text', 'string')):
+                for prop, t in (('Location', 'Point'), ('Size', 'Size'), ('Text', 'string'), ('PasswordChar', 'char')):
                     k = ('$this.ClientSize' if prop == 'Size' else None) if ctl == '$this' else '%s.%s' % (ctl, prop)
+                    if prop == 'PasswordChar' and not (classify(types.get(ctl)) == 'input' and re.search(PASSWORD, ctl)):
+                        continue
                     if k and k not in mf.entries and not (prop == 'Text' and classify(types.get(ctl)) == 'input'):
                         keys.append(k); mf.entries[k] = (t, None)
         for key in dict.fromkeys(keys):
