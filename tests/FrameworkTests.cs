@@ -267,10 +267,12 @@ namespace Alririo.Tests
                     p.SwitchState();
                 Assert.NotNull(Bar.Window<Paper>());
                 p.SwitchState();
-                Bar.Pump(() => false, 100);
+                Bar.Pump(() => false, 500);
                 Assert.Equal(ViewState.Normal, p.CurrentViewState);
                 Assert.Null(Bar.Window<Paper>());
                 Assert.True(Bar.Viewable(bar));
+                Assert.Same(widget, p.FindPlugin(101).Widget);
+                Assert.Equal(new Point(40, 60), widget.Location);
             }
             Bar.CloseAll();
         }

@@ -40,6 +40,7 @@ namespace Alririo.Empowering.Framework.Presenter
 		private bool saveConfig;
 		private bool continueToRunSetup;
 		private bool chooseExit;
+		private Thread initThread;
 
 		public event AddAppsDelegates.AddAppsHandler OnAddApps;
 
@@ -129,7 +130,13 @@ namespace Alririo.Empowering.Framework.Presenter
 		/// </summary>
 		public void StartInitThread()
 		{
-			Thread initThread = new Thread(new ThreadStart(LazyInitialization));
+			// The bar's Load starts it; Mono raises Load again each time the bar's window is made anew
+			// (SwitchState), and the plug-ins are loaded once.
+			if (initThread != null)
+			{
+				return;
+			}
+			initThread = new Thread(new ThreadStart(LazyInitialization));
 			initThread.Name = "LazyInitializationThread";
 			initThread.IsBackground = true;
 			initThread.SetApartmentState(ApartmentState.STA);
