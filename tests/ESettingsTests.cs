@@ -210,15 +210,22 @@ namespace Alririo.Tests
                 Control monitoring = Page(main, "MonitoringView");
                 Assert.True(monitoring.Visible);
                 Assert.False(sysInfo.Visible);
-                // The Stage holds the page it shows.
+                // The Stage holds the page it shows, also when going back to a page shown before.
                 Stage stage = Bar.Window<Stage>();
-                Assert.True(stage.ClientRectangle.Contains(stage.RectangleToClient(monitoring.RectangleToScreen(monitoring.ClientRectangle))));
+                Func<Control, bool> holds = page => stage.ClientRectangle.Contains(stage.RectangleToClient(page.RectangleToScreen(page.ClientRectangle)));
+                Assert.True(holds(monitoring));
+                buttons[2].Checked = true;
+                Application.DoEvents();
+                buttons[0].Checked = true;
+                Application.DoEvents();
+                Assert.True(sysInfo.Visible);
+                Assert.True(holds(sysInfo));
 
                 // While LAN-scope manages the machine, Boot option is refused with the notice.
                 Computer(everything).LanscopeManaged = true;
                 Assert.Equal("MSGLANScope", Answer(() => buttons[1].Checked = true, f => f.Close()));
                 Assert.Null(Page(main, "BootOptionView"));
-                Assert.True(buttons[3].Checked);
+                Assert.True(buttons[0].Checked);
                 Assert.False(buttons[1].Checked);
                 Computer(everything).LanscopeManaged = false;
             });

@@ -49,12 +49,13 @@ namespace Alririo.Empowering.eSettings.Views
         }
 
         /// <summary>
-        /// Adds a page; the view takes the size of the pages it holds.
+        /// Adds a page; the view takes the size of the page it shows, each time that page is shown.
         /// </summary>
         public void LoadPage(Control control)
         {
             this.Controls.Add(control);
             this.Size = control.Size;
+            control.VisibleChanged += delegate { if (control.Visible) this.Size = control.Size; };
         }
 
         /// <summary>
