@@ -43,7 +43,7 @@ namespace Alririo.Empowering.eSettings.Model.Interfaces
             get => rangePercent;
             set
             {
-                if (value >= 0 || value <= 1)
+                if (value >= 0 && value <= 1)
                     rangePercent = value;
                 else
                     throw new SystemException("Value must be between 0~1");
