@@ -1020,7 +1020,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
 			// The logical count is read from EBX bit 16 upward only when HTT is reported;
 			// otherwise it stays at its default of 1.
 			if ( features.Contains(ProcessorFeature.HTT) )
-				logicalCoreCount = (int)( ebx >> 16 & 0xf );
+				logicalCoreCount = (int)( ebx >> 16 & 0xff );
 
 			// Get Brand
 			NativeMethods.CPUID.cpuid(0x8000_0000,out eax,out ebx,out ecx,out edx);
