@@ -125,8 +125,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                         logger.Info(string.Format("{0} status is {1}", Portio.ServiceName,
                                 Portio.Status));
                         // A stopped or paused driver is started or continued, then given up to 5
-                        // seconds; a timeout throws out of the try and is caught only if it is an
-                        // InvalidOperationException.
+                        // seconds; a timeout throws out of the try and is caught and logged.
                         if (Portio.Status != ServiceControllerStatus.Running)
                         {
                             checkState(Portio);
@@ -138,6 +137,10 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                     }
 
                 }
+            }
+            catch (System.ServiceProcess.TimeoutException te)
+            {
+                logger.Error(string.Format("PORTIO: {0}", te.ToString()));
             }
             catch (InvalidOperationException io)
             {
@@ -163,6 +166,10 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                         if (zntPortPresent && zntPortActive) break;
                     }
                 }
+            }
+            catch (System.ServiceProcess.TimeoutException te)
+            {
+                logger.Error(string.Format("ZNTPORT: {0}", te.ToString()));
             }
             catch (InvalidOperationException io)
             {
@@ -229,6 +236,10 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                         int15Active = true;
                 }
                 logger.Info(string.Format("Int15 presence: {0}, Int15 active: {1}",int15Present.ToString(), int15Active.ToString()));
+            }
+            catch (System.ServiceProcess.TimeoutException te)
+            {
+                logger.Error(string.Format("INT15: {0}", te.ToString()));
             }
             catch (InvalidOperationException io)
             {
