@@ -783,7 +783,7 @@ namespace Alririo.Empowering.eSettings.Presenters
             // below read the updated LanscopeManaged value.
             this.computer.LanscopeManaged = ev.IsManaged;
             // handle lanscope change if current page on boot opt
-            if (bootOptButton.Checked)
+            if (bootOptButton != null && bootOptButton.Checked)
             {
                 logger.Info("At boot opt page");
                 if (!computer.LanscopeManaged)
