@@ -223,6 +223,8 @@ namespace Alririo.Empowering.eSettings.Presenters
             // while the view is visible. That is why it is also called again from the
             // VisibleChanged event.
             logger.Info("Loading data");
+            if (computer == null)
+                return;
             // We can only show data, IF we have processor data
             if (computer.ReadyFlags.Contains(IsReady.HasComputerData))
             {
@@ -1250,6 +1252,8 @@ namespace Alririo.Empowering.eSettings.Presenters
         private void enterPage(SysInfoPages page)
         {
             logger.Info("Entering " + page.ToString() + " page");
+            if (computer == null)
+                return;
             // All watchers and network updates are switched off first. After that, only the page
             // being entered turns its own sources back on, either in its load method or here.
             if ((computer.NetworkDevices != null) && (computer.NetworkDevices.NetInfoUpdateEnabled))
