@@ -313,6 +313,9 @@ namespace Alririo.Tests
                 Call(view, "btnArrowDown_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { order[1], order[0] }, ((byte[])bios.GetBootSequence()).Take(2));
                 Assert.Same(first, list.Items[1]);
+                // With no entry selected, neither arrow can be pressed.
+                list.SelectedIndex = -1;
+                Assert.False(Find<Control>(view, "arrowDown").Enabled || Find<Control>(view, "arrowUp").Enabled);
 
                 ((System.Windows.Forms.CheckBox)Find<Control>(view, "chkFastBoot")).Checked = !(bool)bios.FastBoot;
                 Assert.True((bool)bios.FastBoot);

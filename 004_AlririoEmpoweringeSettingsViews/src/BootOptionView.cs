@@ -440,9 +440,9 @@ namespace Alririo.Empowering.eSettings.Views
 			    if (point.Y >= index * AlririoListBoxItemHeight && point.Y <= (index + 1) * AlririoListBoxItemHeight)
 			    	break;			
 				
-			// Past the last item, the result is -1. This test runs before TopIndex is added, so it
-			// compares the visible row number, not the item index.
-			if (index > lb.Items.Count - 1) 			
+			// Past the last item, the result is -1. This test adds TopIndex, so it compares the
+			// item index, not the visible row number.
+			if (index + lb.TopIndex > lb.Items.Count - 1) 			
                 index = -1;
 			// Converts the visible row number into an item index in a scrolled list.
 			if(index != -1)
@@ -483,7 +483,7 @@ namespace Alririo.Empowering.eSettings.Views
 
         private void updateUpDownArrow()
         {
-            if (bootOrderList.Items.Count > 0)
+            if (bootOrderList.Items.Count > 0 && bootOrderList.SelectedIndex != -1)
             {
                 if (bootOrderList.SelectedIndex == 0)
                     arrowUp.Enabled = false;
@@ -497,7 +497,7 @@ namespace Alririo.Empowering.eSettings.Views
             }
             else
             {
-                // With an empty list, neither arrow can move anything.
+                // With an empty list or no selection, neither arrow can move anything.
                 arrowDown.Enabled = false;
                 arrowUp.Enabled = false;
             }
