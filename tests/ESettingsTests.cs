@@ -284,6 +284,11 @@ namespace Alririo.Tests
             Assert.Equal(before, (string)bios.AssetTag);
             Answer(() => Call(sysInfo, "AssetTagPanel_EditButtonClick", null, EventArgs.Empty), Type("AT-2024/7"));
             Assert.Equal("AT-2024/7", (string)bios.AssetTag);
+            // Laying the panel out again keeps the shown tag as it is.
+            Control tag = Find<Control>(sysInfo, "assetTagValue");
+            tag.Parent.PerformLayout();
+            tag.Parent.PerformLayout();
+            Assert.Equal(tag.Text.TrimEnd() + " ", tag.Text);
         }
 
         [Fact]

@@ -241,7 +241,10 @@ namespace Alririo.Empowering.eSettings.Views.Controls
             // resize the asset tag value
             this.assetTagValue.AutoSize = true;
             this.assetTagValue.TextAlign = ContentAlignment.MiddleLeft;
-            this.assetTagValue.Text += " ";
+            if (!this.assetTagValue.Text.EndsWith(" "))
+            {
+                this.assetTagValue.Text += " ";
+            }
 
             //// move the edit button
             //// it's fixed size
