@@ -75,6 +75,7 @@ namespace Alririo.Empowering.eSettings.Views
 
             texture.Dispose();
             g.Dispose();
+            bmp.Dispose();
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -85,6 +86,7 @@ namespace Alririo.Empowering.eSettings.Views
                 this.Height = GrayBackgroundResources.recLeft.Height;
             }
             this.bodyWidth = this.Width - GrayBackgroundResources.recLeft.Width - GrayBackgroundResources.recRight.Width;
+            base.OnSizeChanged(e);
             this.Refresh();
         }
     }

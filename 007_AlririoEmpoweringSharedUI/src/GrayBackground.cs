@@ -107,6 +107,7 @@ namespace Alririo.Empowering.Shared.UI
                 base.Height = GrayBackgroundResources.recLeft.Height;
 			}
             bodyWidth = base.Width - GrayBackgroundResources.recLeft.Width - GrayBackgroundResources.recRight.Width;
+			base.OnSizeChanged(e);
 			this.Refresh();
 		}
 		#endregion
