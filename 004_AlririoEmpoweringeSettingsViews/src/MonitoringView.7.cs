@@ -542,7 +542,8 @@ namespace Alririo.Empowering.eSettings.Views
                     comboHD.Items.Add(text);
                 // The first disk is selected after refilling, which also raises DisplayHddChanged
                 // for index 0.
-                comboHD.SelectedIndex = 0;
+                if (comboHD.Items.Count > 0)
+                    comboHD.SelectedIndex = 0;
             }
         }
         #endregion
