@@ -266,7 +266,10 @@ namespace Alririo.Empowering.eSettings.Views
         {
             switch (formStyle)
             {
-                case MessageBoxButtons.OK:
+                case MessageBoxButtons.RetryCancel:
+                case MessageBoxButtons.OKCancel:
+                    break;
+                default:
                     this.DialogResult = DialogResult.OK;
                     break;
             }
