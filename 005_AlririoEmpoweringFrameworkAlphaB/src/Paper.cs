@@ -85,6 +85,7 @@ namespace Alririo.Empowering.Framework.AlphaBlendedLaunchBarView
 
 		private void Paper_Click(object sender, System.EventArgs e)
 		{
+            Win32.UnregisterHotKey(this.Handle, myhotkeycode);
             this.presenter.SwitchState();
             this.Close();
 		}
