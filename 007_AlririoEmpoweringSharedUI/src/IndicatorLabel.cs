@@ -96,6 +96,11 @@ namespace Alririo.Empowering.Shared.UI
 					stateLabel.Location = new Point(3,0);
 					statePic.Visible = false;
 				}
+				else
+				{
+					stateLabel.Location = new Point(18,0);
+					statePic.Visible = true;
+				}
 				// Unless default messages are in use, the custom message is put back.
 				if (!useDefaultMessage)
 				{

@@ -98,8 +98,8 @@ namespace Alririo.Empowering.eSettings.Views.Template
             {
                 return this.showIndicator;
             }
-            // Only the false case changes the layout: the label moves to x=3 over the icon space
-            // and the picture hides. Setting true again leaves both as they are.
+            // When hidden, the label moves to x=3 over the icon space and the picture hides;
+            // showing it again puts both back.
             set
             {
                 showIndicator = value;
@@ -107,6 +107,11 @@ namespace Alririo.Empowering.eSettings.Views.Template
                 {
                     this.stateLabel.Location = new Point(3, 0);
                     this.statePic.Visible = false;
+                }
+                else
+                {
+                    this.stateLabel.Location = new Point(18, 0);
+                    this.statePic.Visible = true;
                 }
 
                 if (this.useDefaultMessage == false)
