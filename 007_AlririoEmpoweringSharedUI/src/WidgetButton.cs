@@ -179,6 +179,9 @@ namespace Alririo.Empowering.Shared.UI
 			//release resource
 			backTextureBrush.Dispose();
 			textForeBrush.Dispose();
+			normalBackL.Dispose();
+			normalBackM.Dispose();
+			normalBackR.Dispose();
 		}
 		
 		/// <summary>
@@ -222,6 +225,7 @@ namespace Alririo.Empowering.Shared.UI
 			}
 			this.Refresh();
 			this.RecreateHandle();
+			base.OnSizeChanged(e);
 		}		
 
 		protected override void OnMove(EventArgs e)
