@@ -104,6 +104,7 @@ namespace Alririo.Empowering.Windows.Forms
                 bmp2.Height * bitmapdata.Stride);
             bmp2.UnlockBits(bitmapdata);
             WIN32.ImageList_Add(imageList.Handle, hbitmap, new IntPtr(0));
+            WIN32.DeleteObject(hbitmap);
         }
     }
 }
