@@ -272,7 +272,7 @@ namespace Alririo.Empowering.Windows.Forms {
 				_curframe = _images.Count - 1;
 			}
 
-			_timer.Interval = _delayperframe;
+			_timer.Interval = Math.Max(1, _delayperframe);
 			if(!_isPowerOffline)
 				_stillImage = null;
 			// A fresh timer replaces the old one, so the Tick handler has to be attached again.
@@ -283,9 +283,9 @@ namespace Alririo.Empowering.Windows.Forms {
 			// After the step above, _curframe is 0 only when there is exactly one frame. In that
 			// case the first wait is the loop delay.
 			if(_curframe == 0)
-					_timer.Interval = _delayperloop;
+					_timer.Interval = Math.Max(1, _delayperloop);
 				else
-					_timer.Interval = _delayperframe;
+					_timer.Interval = Math.Max(1, _delayperframe);
 
 			// If Start throws, the code tries once more with a new timer. A second failure is
 			// swallowed and the animation simply does not run.
@@ -300,9 +300,9 @@ namespace Alririo.Empowering.Windows.Forms {
 				_timer.Tick += new EventHandler(_timer_Tick);
 				
 				if(_curframe == 0)
-					_timer.Interval = _delayperloop;
+					_timer.Interval = Math.Max(1, _delayperloop);
 				else
-					_timer.Interval = _delayperframe;
+					_timer.Interval = Math.Max(1, _delayperframe);
 				try
 				{
 				_timer.Start();
@@ -328,7 +328,7 @@ namespace Alririo.Empowering.Windows.Forms {
 			_timer.Stop();
 			
 			//Reset the delay time of timer
-			_timer.Interval = _delayperframe;
+			_timer.Interval = Math.Max(1, _delayperframe);
 			if(!_isPowerOffline)
 				_stillImage = null;
 
@@ -430,10 +430,10 @@ namespace Alririo.Empowering.Windows.Forms {
 			if(_curframe < _images.Count)
 			{
 				//Check current delay time is loop time or not.
-				if(_timer.Interval != _delayperframe)
+				if(_timer.Interval != Math.Max(1, _delayperframe))
 				{
 					_timer.Stop();
-					_timer.Interval = _delayperframe;
+					_timer.Interval = Math.Max(1, _delayperframe);
 					_timer.Start();
 				}
 			}
@@ -446,7 +446,7 @@ namespace Alririo.Empowering.Windows.Forms {
 				if(!_isPowerOffline)
 				{
 					//Start to display first animation bmp file after each loop
-				_timer.Interval = _delayperloop;
+				_timer.Interval = Math.Max(1, _delayperloop);
 				_timer.Start();
 				//Set the curframe is 0 to start form first frame.
 				_curframe = 0;
@@ -458,7 +458,7 @@ namespace Alririo.Empowering.Windows.Forms {
 					_timer.Stop();
 						}
 				}
-				else
+				else if(_images.Count > 0)
 				{
 					// When offline, the timer stays stopped and frame 0 is held as the still
 					// image.
