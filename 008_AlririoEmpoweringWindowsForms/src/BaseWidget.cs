@@ -532,7 +532,9 @@ namespace Alririo.Empowering.Windows.Forms
             gTmp.TextRenderingHint = g.TextRenderingHint;
 
             //2.Paint control
-            PaintEventArgs paintArg = new PaintEventArgs(gTmp, rectDraw);
+            Rectangle rectLocal = rectDraw;
+            rectLocal.Offset(-e.Bounds.Left, -e.Bounds.Top);
+            PaintEventArgs paintArg = new PaintEventArgs(gTmp, rectLocal);
             InvokePaint(e, paintArg);
 
             gTmp.Dispose();
