@@ -248,10 +248,11 @@ namespace Alririo.Empowering.Windows.Forms
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            // As on mouse leave, focus keeps the current state instead of resetting it to Normal.
+            // As on mouse leave, focus keeps the hover look instead of resetting it to Normal.
             if (this.Focused)
-                return;
-            _checkBoxState = CheckBoxState.Normal;
+                _checkBoxState = CheckBoxState.Hover;
+            else
+                _checkBoxState = CheckBoxState.Normal;
         }
     }
 }
