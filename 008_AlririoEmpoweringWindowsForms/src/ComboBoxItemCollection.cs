@@ -132,8 +132,7 @@ namespace Alririo.Empowering.Windows.Forms
 			System.Collections.IEnumerator ie = c.GetEnumerator();
 			while(ie.MoveNext())
 			{
-				ImageItem item = new ImageItem(ie.Current.ToString());
-				base.Add(item);
+				this.Add(ie.Current);
 			}			
 		}
 		public override void InsertRange(int index, System.Collections.ICollection c)
