@@ -93,15 +93,15 @@ namespace Alririo.Empowering.Windows.Forms
             Rectangle pscreen = Screen.GetWorkingArea(pos);
 
             // Placed below the cursor when it fits; otherwise bottom-aligned with the working
-            // area's height, which does not add the area's Top offset.
-            if ((pscreen.Height - pos.Y) > this.Height)
+            // area's bottom edge.
+            if ((pscreen.Bottom - pos.Y) > this.Height)
                 this.Top = pos.Y;
             else
-                this.Top = pscreen.Height - this.Height;
+                this.Top = pscreen.Bottom - this.Height;
 
             // When there is no room to the right, the submenu opens to the left of the parent menu
             // instead of at pos.X.
-            if ((pscreen.Width - pos.X) > this.Width)
+            if ((pscreen.Right - pos.X) > this.Width)
                 this.Left = pos.X;
             else
                 this.Left = _parent.Left - this.Width;
