@@ -92,11 +92,11 @@ namespace Alririo.Empowering.Windows.Forms
 			}
 			// Import dwmapi.dll and define extern methods 
 
-			[DllImport("dwmapi.dll", CharSet = CharSet.Auto)]
+			[DllImport("dwmapi.dll", CharSet = CharSet.Auto, PreserveSig = false)]
 			public static extern void DwmExtendFrameIntoClientArea(IntPtr hWnd, ref Margins pMargins);
 			[DllImport("dwmapi.dll", CharSet = CharSet.Auto)]
 			internal static extern void DwmIsCompositionEnabled(ref bool isEnabled);
-			[DllImport("dwmapi.dll", CharSet = CharSet.Auto)]
+			[DllImport("dwmapi.dll", CharSet = CharSet.Auto, PreserveSig = false)]
 			internal static extern void DwmEnableBlurBehindWindow(IntPtr hWnd, ref DWM_BLURBEHIND BlurDetails);
 			[DllImport("dwmapi.dll", CharSet = CharSet.Auto)]
 			internal static extern void DwmEnableMMCSS(bool fEnableMMCSS);
