@@ -226,7 +226,7 @@ namespace Alririo.Empowering.Windows.Forms
 					lstButton.Add(m_btn2);
 					lstButton.Add(m_btn1);
 					AcceptButton = m_btn1;
-					CancelButton = m_btn2;
+					CancelButton = m_btn3;
 					m_btn1.DialogResult = DialogResult.Yes;
 					m_btn2.DialogResult = DialogResult.No;
 					m_btn3.DialogResult = DialogResult.Cancel;
