@@ -421,6 +421,7 @@ namespace Alririo.Empowering.Windows.Forms
 
 		protected override void OnVisibleChanged(EventArgs e)
 		{
+			base.OnVisibleChanged(e);
 			if (this.Visible) OnPaint();
 		}
 
@@ -783,12 +784,12 @@ namespace Alririo.Empowering.Windows.Forms
 				// long text inside the frame.
 				stringSize = graphics.MeasureString(m_strAppText,
 					m_fontAppText,
-					this.Size.Width - m_posAppImage.X - 20,
+					this.Size.Width - m_posAppTextImage.X - 20,
 					strFormat);
 				// ToSize truncates, so one pixel is added to keep the last glyph column and row
 				// from being clipped.
 				stringSize.Width+=1; stringSize.Height+=1;
-				System.Drawing.Rectangle rectString = new System.Drawing.Rectangle(m_posAppImage,
+				System.Drawing.Rectangle rectString = new System.Drawing.Rectangle(m_posAppTextImage,
 					stringSize.ToSize());
 
                 if (rectString.IntersectsWith(rectClip))
