@@ -108,6 +108,7 @@ namespace Alririo.Empowering.Windows.Forms
                     return;
                 }
                 Size size = graphics.MeasureString(this.Text, base.Font).ToSize();
+                graphics.Dispose();
                 // One pixel is added on each axis because MeasureString returns a float size that
                 // ToSize truncates. Without it the last glyph could be clipped or trimmed with an
                 // ellipsis.
