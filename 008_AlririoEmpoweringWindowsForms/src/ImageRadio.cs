@@ -697,6 +697,7 @@ namespace Alririo.Empowering.Windows.Forms
 			// rectangle, so it lines up with the path only because the 0.2 scale is undone exactly
 			// here.
 			graphics.DrawImage(tSurface, this.ClientRectangle,0,0,tSurface.Width,tSurface.Height, GraphicsUnit.Pixel);
+			tSurface.Dispose();
 			SolidBrush sb = new SolidBrush(colorString);
 			try
 			{
