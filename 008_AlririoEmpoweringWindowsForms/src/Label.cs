@@ -74,11 +74,10 @@ namespace Alririo.Empowering.Windows.Forms
             {
                 return image1;
             }
-            // Each non-null assignment raises ImageCount, so setting an image repeatedly also
-            // counts up, stopped by the clamp at 2.
+            // Only the first image counts in ImageCount; replacing it keeps the count.
             set
             {
-                if (value != null)
+                if (value != null && image1 == null)
                     ImageCount++;
                 image1 = value;
                 base.Image = image1;
@@ -224,8 +223,8 @@ namespace Alririo.Empowering.Windows.Forms
         }
 
         /// <summary>
-        /// Maps TextAlign to the string format and icon top; cases that only break keep default
-        /// alignment and the previous nTop.
+        /// Maps TextAlign to the string format and icon top; the middle and bottom cases go on to
+        /// MiddleRight and BottomCenter for the vertical part.
         /// </summary>
         private void calculateTextRect()
         {
@@ -239,19 +238,23 @@ namespace Alririo.Empowering.Windows.Forms
                         nTop = ClientRectangle.Height - imageHeight;
                     break;
                 case System.Drawing.ContentAlignment.MiddleCenter:
-                    break;
+                    sf.Alignment = StringAlignment.Center;
+                    goto case System.Drawing.ContentAlignment.MiddleRight;
                 case System.Drawing.ContentAlignment.TopCenter:
                     sf.Alignment = StringAlignment.Center;
                     break;
                 case System.Drawing.ContentAlignment.BottomLeft:
-                    break;
+                    sf.Alignment = StringAlignment.Near;
+                    goto case System.Drawing.ContentAlignment.BottomCenter;
                 case System.Drawing.ContentAlignment.MiddleLeft:
-                    break;
+                    sf.Alignment = StringAlignment.Near;
+                    goto case System.Drawing.ContentAlignment.MiddleRight;
                 case System.Drawing.ContentAlignment.TopLeft:
                     sf.Alignment = StringAlignment.Near;
                     break;
                 case System.Drawing.ContentAlignment.BottomRight:
-                    break;
+                    sf.Alignment = StringAlignment.Far;
+                    goto case System.Drawing.ContentAlignment.BottomCenter;
                 case System.Drawing.ContentAlignment.MiddleRight:
                     sf.LineAlignment = StringAlignment.Center;
                     if (ClientRectangle.Height > imageHeight)
