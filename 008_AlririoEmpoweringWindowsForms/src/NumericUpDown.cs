@@ -185,11 +185,12 @@ namespace Alririo.Empowering.Windows.Forms
 				return nValue;
 			}
 			// Setting the text already raises ValueChanged through textNum_TextChanged, so
-			// handlers get a second call here whenever the text changes.
+			// handlers are called here only when the text stays the same.
 			set
 			{
+				bool bSameText = this.textNum.Text == value.ToString();
 				this.textNum.Text = value.ToString();
-				if(m_ValueChanged!=null)m_ValueChanged(this, new EventArgs());
+				if(bSameText && m_ValueChanged!=null)m_ValueChanged(this, new EventArgs());
 			}
 		}
 
