@@ -295,6 +295,7 @@ namespace Alririo.Empowering.Windows.Forms
             // but the sizes are then equal, so the recursion stops after one step.
             if (!m_bStrechable && null != m_bmNormal && !this.Size.Equals(m_bmNormal.Size))
                 this.Size = m_bmNormal.Size;
+            base.OnSizeChanged(e);
         }
         protected override void OnEnabledChanged(EventArgs e)
         {
