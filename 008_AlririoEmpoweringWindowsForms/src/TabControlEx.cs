@@ -614,7 +614,7 @@ namespace Alririo.Empowering.Windows.Forms
         private GraphicsPath genTabControlBorder(int shrink)
         {
             int i = SelectedIndex < 0 ? 0 : SelectedIndex;
-            Rectangle selectedTab = GetTabRect(i);
+            Rectangle selectedTab = TabCount > 0 ? GetTabRect(i) : Rectangle.Empty;
             Rectangle ClientRect = this.ClientRectangle;
             int reservedGap = 5;
             int gapWithTop = 2; // the gap between selected tab and Client Rectangle
