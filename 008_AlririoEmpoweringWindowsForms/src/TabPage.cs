@@ -292,6 +292,7 @@ namespace Alririo.Empowering.Windows.Forms
                 offScreenBmp.Dispose();
                 offScreenBmp = null;
             }
+            base.OnSizeChanged(e);
         }
 
 
