@@ -339,6 +339,8 @@ namespace Alririo.Empowering.Windows.Forms
         {
             // A new HBITMAP is made from the caret image on every focus gain. The caret is created
             // at 16 by 16 pixels.
+            if (bHCaret != IntPtr.Zero)
+                WIN32.DeleteObject(bHCaret);
             bHCaret = Caret.GetHbitmap();
             WIN32.CreateCaret(this.Handle, bHCaret, 16, 16);
             WIN32.ShowCaret(this.Handle);
