@@ -219,7 +219,7 @@ namespace Alririo.Empowering.Windows.Forms
             IntPtr destPic = WIN32.CreateCompatibleBitmap(hdc, this.Width, this.Height);
 
 
-            WIN32.SelectObject(memoryDc, destPic);
+            IntPtr oldPic = WIN32.SelectObject(memoryDc, destPic);
             // 0x00CC0020 is SRCCOPY. The window's current pixels are copied into the memory bitmap
             // first, so any area DrawBorder leaves untouched is written back unchanged, not as
             // garbage.
@@ -254,6 +254,7 @@ namespace Alririo.Empowering.Windows.Forms
             // The finished frame goes back to the window in a single copy, so the border never
             // shows half-drawn. The GDI objects are freed after this copy, not before it.
             WIN32.BitBlt(hdc, 0, 0, this.Width, this.Height, memoryDc, 0, 0, 0x00CC0020);
+            WIN32.SelectObject(memoryDc, oldPic);
             WIN32.DeleteObject(destPic);
             WIN32.DeleteDC(memoryDc);
             WIN32.ReleaseDC(this.Handle, hdc);

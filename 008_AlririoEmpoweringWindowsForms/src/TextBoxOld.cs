@@ -38,7 +38,7 @@ namespace Alririo.Empowering.Windows.Forms
             IntPtr hdc = WIN32.GetWindowDC(this.Handle);
             IntPtr hdcMemory = WIN32.CreateCompatibleDC(hdc);
             IntPtr hBitmap = WIN32.CreateCompatibleBitmap(hdc, this.Width, this.Height);
-            WIN32.SelectObject(hdcMemory, hBitmap);
+            IntPtr hOldBitmap = WIN32.SelectObject(hdcMemory, hBitmap);
 
             // Copy the current screen pixels into the memory bitmap first, so any area the border
             // images don't cover keeps its content when the bitmap is copied back.
@@ -80,6 +80,7 @@ namespace Alririo.Empowering.Windows.Forms
 
             // This method runs on every nonclient paint and state change, so its GDI handles are
             // released on each call.
+            WIN32.SelectObject(hdcMemory, hOldBitmap);
             WIN32.DeleteObject(hBitmap);
             WIN32.DeleteDC(hdcMemory);
             WIN32.ReleaseDC(this.Handle, hdc);

@@ -18,6 +18,7 @@ namespace Alririo.Empowering.DrawingTools
 		private IntPtr hDC;
 		private IntPtr cDC;
 		private IntPtr cBMP;
+		private IntPtr oldBMP;
 		private int height, width;
 		private bool disposed;
 
@@ -37,7 +38,7 @@ namespace Alririo.Empowering.DrawingTools
 			}
 
 			cBMP = WIN32.CreateCompatibleBitmap(hDC, width, height);
-			WIN32.SelectObject(cDC, cBMP);
+			oldBMP = WIN32.SelectObject(cDC, cBMP);
 			WIN32.BitBlt(cDC, 0, 0, width, height, hDC, 0, 0, WIN32.SRCCOPY);
 		}
 
@@ -54,6 +55,7 @@ namespace Alririo.Empowering.DrawingTools
 			{
 				// The copy back must happen before the bitmap and DC are deleted.
 				WIN32.BitBlt(hDC, 0, 0, width, height, cDC, 0, 0, WIN32.SRCCOPY);
+				WIN32.SelectObject(cDC, oldBMP);
 				WIN32.DeleteObject(cBMP);
 				WIN32.DeleteDC(cDC);
 				WIN32.ReleaseDC(handle, hDC);
