@@ -153,9 +153,11 @@ namespace Alririo.Empowering.Windows.Forms
 			if(this.Width < _ballwidth) 
 				this.Width = _ballwidth; 
 			SetPosMaxMin();
+			SetPosition();
 			SetBarBoundary();
 			SetBallBoundary();
 			this.Refresh();
+			base.OnSizeChanged(e);
 		}
 
 		protected override void OnPaint(PaintEventArgs pe)
@@ -425,7 +427,21 @@ namespace Alririo.Empowering.Windows.Forms
 			{
 				_min = min;
 				_max = max;
+				ApplyRange();
 			}
+		}
+
+		/// <summary>
+		/// Keeps the value inside the range and moves the thumb to match it.
+		/// </summary>
+		private void ApplyRange()
+		{
+			if(_value < _min)
+				this.Value = _min;
+			else if(_value > _max)
+				this.Value = _max;
+			this.SetPosition();
+			this.Invalidate(true);
 		}
 		/// <summary>
 		/// Gets or sets the maximum value
@@ -440,7 +456,10 @@ namespace Alririo.Empowering.Windows.Forms
 				// Ignored when below Minimum. Moving 0..10 to 20..30 must set Maximum first, or
 				// Minimum = 20 is rejected.
 				if(value>=_min)
+				{
 					_max = value;
+					ApplyRange();
+				}
 			}
 		}
 		/// <summary>
@@ -454,7 +473,10 @@ namespace Alririo.Empowering.Windows.Forms
 			set 
 			{ 
 				if(value<=_max)
+				{
 					_min = value;
+					ApplyRange();
+				}
 			}
 		}
 		/// <summary>
