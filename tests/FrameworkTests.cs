@@ -206,6 +206,14 @@ namespace Alririo.Tests
                 File.Delete(ini);
                 Bar.CloseAll();
             }
+
+            // A plug-in whose class can't be made doesn't keep the others from loading.
+            TestRegistry.Clear();
+            Bar.Register("TestPlugin", 101, 1);
+            Bar.Register("TestPlugin2", 102, 2, "NoSuchClass");
+            Bar.Start(out p);
+            Assert.Equal(Cursors.Hand, p.FindPlugin(101).AppBtn.Cursor);
+            Bar.CloseAll();
         }
 
         [Fact]

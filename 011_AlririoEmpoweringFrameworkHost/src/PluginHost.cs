@@ -508,7 +508,24 @@ namespace Alririo.Empowering.Framework.Host
 
                 if (isPowerPluginExist)
                 {
-                    InitPluginInstance(FindPluginExtByFolder("eNet"));
+                    PluginExt enetPex = FindPluginExtByFolder("eNet");
+                    try
+                    {
+                        if (enetPex != null && !enetPex.InitFinish)
+                        {
+                            InitPluginInstance(enetPex);
+
+                            if (enetPex.IPluginInst != null)
+                            {
+                                enetPex.InitFinish = true;
+                            }
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        ETFlogger.Info(string.Format("Exception occurs while loading {0}", enetPex.PluginRegName));
+                        ETFlogger.Info(string.Format("{0}{1}", e.Message, e.StackTrace));
+                    }
                 }
             }
         }
@@ -735,6 +752,11 @@ namespace Alririo.Empowering.Framework.Host
                                 break;
                             }
 
+                            if (colNum == 2)
+                            {
+                                break;
+                            }
+
                             BaseX = xOffset + 380;
                             BaseY = yOffset;
                             colNum = 2;
@@ -818,7 +840,7 @@ namespace Alririo.Empowering.Framework.Host
                 {
                     foreach (PluginExt pex in this.Plugins)
                     {
-                        if (pex.AppFeatures.Contains(AppFeature.Widget))
+                        if (pex.AppFeatures != null && pex.AppFeatures.Contains(AppFeature.Widget))
                         {
                             try
                             {
@@ -944,7 +966,7 @@ namespace Alririo.Empowering.Framework.Host
             int width = 0;
             foreach(PluginExt pex in this.plugins)
             {
-                if (pex.AppFeatures.Contains(AppFeature.Widget) && 
+                if (pex.AppFeatures != null && pex.AppFeatures.Contains(AppFeature.Widget) && 
                     pex.PluginRegName != "eNet" &&
                     pex.PluginRegName != "ePresentation" &&
                     !pex.RequireDefaultPos)
