@@ -126,8 +126,8 @@ namespace Alririo.eRecovery.Svc
 	                    System.Threading.Thread.Sleep(1000);
 	                    eRyImport.GetVolumeNameForVolumeMountPoint(letterstr + "\\", szVolumeName, 250);
 	                    UnMountHiddenPartition(letterstr);
-	                    eRyImport.SetVolumeMountPoint(letterstr + "\\", szVolumeName.ToString());
-	                    return true;
+	                    bRet = eRyImport.SetVolumeMountPoint(Path + "\\", szVolumeName.ToString());
+	                    return bRet;
 	
 	                }
 				}
@@ -506,7 +506,7 @@ namespace Alririo.eRecovery.Svc
             }
             string szPwdFileName = MountPath + "\\" + lpFileName;
             bool bRet = AdminWritePrivateProfileString("MyData", "PD", lpPassword, szPwdFileName);
-            bRet = AdminWritePrivateProfileString("MyData", "HT", lpHint, szPwdFileName);
+            bRet &= AdminWritePrivateProfileString("MyData", "HT", lpHint, szPwdFileName);
 
             UnMountHiddenPartition(MountPath);//Dismount
             LogResult("AddPassword returns " + bRet.ToString());
@@ -962,7 +962,12 @@ namespace Alririo.eRecovery.Svc
             //diskpart script file
             string szPath = @"c:\alririo\";
             string szScriptPath = szPath+"DiskPartScriptFile.txt";
-            string szFileContents =  "select disk 0 \r\nselect part 1\r\nset id 27\r\nexit\r\n";
+            string szDiskIndex = "";
+            if (!GetDiskIndexOfPQSERVICEVolume(ref szDiskIndex))
+            {
+                szDiskIndex = "0";
+            }
+            string szFileContents =  "select disk " + szDiskIndex + " \r\nselect part 1\r\nset id 27\r\nexit\r\n";
             //Script folder does not exist
             if (!Directory.Exists(szPath))
             {
