@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
-"""Writes the .resx files the code reads (the art and the original .resx are missing; see PLAN.md, Resources).
+"""Writes the .resx files the code reads (the art and the original .resx are missing; see README.md, Resources).
 
-Run from the repo root:  python3 tools/genresx.py [folder ...]   (default: every numbered folder but 013)
+Run from the repo root:  python3 tools/genresx.py [folder ...]   (default: every project folder but tests)
 Per manifest base name it collects every key the C# code reads and its type:
   - strongly typed classes: new ResourceManager("Base.Name", ...) and their GetObject/GetString properties;
   - new [Component]ResourceManager(typeof(X)) (base = X's full name) with var.GetObject/GetString/ApplyResources;
@@ -431,7 +431,7 @@ def placeholders():
 
 def main(args):
     # all folders are read for type names and user-control sizes; only the named ones are written
-    allf = [os.path.join(ROOT, d) for d in sorted(os.listdir(ROOT)) if re.match(r'\d{3}_', d) and not d.startswith('013')]
+    allf = [os.path.join(ROOT, d) for d in sorted(os.listdir(ROOT)) if glob.glob(os.path.join(ROOT, d, '*.csproj')) and d != 'tests']
     folders = [os.path.join(ROOT, a.rstrip('/')) for a in args] or allf
     placeholders()
     manifests, classes, forms, srcs, sizes = collect(allf)
