@@ -322,7 +322,7 @@ namespace Alririo.Tests
                 list.SelectedIndex = -1;
                 Assert.False(Find<Control>(view, "arrowDown").Enabled || Find<Control>(view, "arrowUp").Enabled);
 
-                ((System.Windows.Forms.CheckBox)Find<Control>(view, "chkFastBoot")).Checked = !(bool)bios.FastBoot;
+                Find<System.Windows.Forms.CheckBox>(view, "chkFastBoot").Checked = !(bool)bios.FastBoot;
                 Assert.True((bool)bios.FastBoot);
             });
         }
@@ -335,7 +335,7 @@ namespace Alririo.Tests
             {
                 dynamic bios = Computer(pex).Bios;
                 Control view = Open(p, pex, 2, "SecurityView");
-                Func<string, Action> click = name => () => ((System.Windows.Forms.Button)Find<Control>(view, name)).PerformClick();
+                Func<string, Action> click = name => () => Find<System.Windows.Forms.Button>(view, name).PerformClick();
                 Control supervisor = Find<Control>(view, "btnSupersivorPasswordCreate");
                 Assert.Equal("Create", supervisor.Text);
 
