@@ -153,6 +153,10 @@ namespace Alririo.Empowering.Windows.Forms {
 		} // End of function 
 		#endregion
 
+		// The timer takes no interval below 1 ms, so a delay of 0 waits 1 ms.
+		private int FrameInterval { get { return Math.Max(1, _delayperframe); } }
+		private int LoopInterval { get { return Math.Max(1, _delayperloop); } }
+
 		//Below Method to get, set LoopCount Property.
 		#region"LoopCount Property"
 		[Description("The loop count of animation, 0 means infinite loop."),Category("AlririoEmpowering")]
@@ -272,7 +276,7 @@ namespace Alririo.Empowering.Windows.Forms {
 				_curframe = _images.Count - 1;
 			}
 
-			_timer.Interval = Math.Max(1, _delayperframe);
+			_timer.Interval = FrameInterval;
 			if(!_isPowerOffline)
 				_stillImage = null;
 			// A fresh timer replaces the old one, so the Tick handler has to be attached again.
@@ -283,9 +287,9 @@ namespace Alririo.Empowering.Windows.Forms {
 			// After the step above, _curframe is 0 only when there is exactly one frame. In that
 			// case the first wait is the loop delay.
 			if(_curframe == 0)
-					_timer.Interval = Math.Max(1, _delayperloop);
+					_timer.Interval = LoopInterval;
 				else
-					_timer.Interval = Math.Max(1, _delayperframe);
+					_timer.Interval = FrameInterval;
 
 			// If Start throws, the code tries once more with a new timer. A second failure is
 			// swallowed and the animation simply does not run.
@@ -300,9 +304,9 @@ namespace Alririo.Empowering.Windows.Forms {
 				_timer.Tick += new EventHandler(_timer_Tick);
 				
 				if(_curframe == 0)
-					_timer.Interval = Math.Max(1, _delayperloop);
+					_timer.Interval = LoopInterval;
 				else
-					_timer.Interval = Math.Max(1, _delayperframe);
+					_timer.Interval = FrameInterval;
 				try
 				{
 				_timer.Start();
@@ -328,7 +332,7 @@ namespace Alririo.Empowering.Windows.Forms {
 			_timer.Stop();
 			
 			//Reset the delay time of timer
-			_timer.Interval = Math.Max(1, _delayperframe);
+			_timer.Interval = FrameInterval;
 			if(!_isPowerOffline)
 				_stillImage = null;
 
@@ -430,10 +434,10 @@ namespace Alririo.Empowering.Windows.Forms {
 			if(_curframe < _images.Count)
 			{
 				//Check current delay time is loop time or not.
-				if(_timer.Interval != Math.Max(1, _delayperframe))
+				if(_timer.Interval != FrameInterval)
 				{
 					_timer.Stop();
-					_timer.Interval = Math.Max(1, _delayperframe);
+					_timer.Interval = FrameInterval;
 					_timer.Start();
 				}
 			}
@@ -446,7 +450,7 @@ namespace Alririo.Empowering.Windows.Forms {
 				if(!_isPowerOffline)
 				{
 					//Start to display first animation bmp file after each loop
-				_timer.Interval = Math.Max(1, _delayperloop);
+				_timer.Interval = LoopInterval;
 				_timer.Start();
 				//Set the curframe is 0 to start form first frame.
 				_curframe = 0;
