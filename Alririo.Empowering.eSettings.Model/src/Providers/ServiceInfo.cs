@@ -138,11 +138,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
 
                 }
             }
-            catch (System.ServiceProcess.TimeoutException te)
-            {
-                logger.Error(string.Format("PORTIO: {0}", te.ToString()));
-            }
-            catch (InvalidOperationException io)
+            catch (Exception io) when (io is InvalidOperationException || io is System.ServiceProcess.TimeoutException)
             {
                 logger.Error(string.Format("PORTIO: {0}",io.ToString()));    
             }
@@ -167,11 +163,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                     }
                 }
             }
-            catch (System.ServiceProcess.TimeoutException te)
-            {
-                logger.Error(string.Format("ZNTPORT: {0}", te.ToString()));
-            }
-            catch (InvalidOperationException io)
+            catch (Exception io) when (io is InvalidOperationException || io is System.ServiceProcess.TimeoutException)
             {
                 logger.Error(string.Format("ZNTPORT: {0}", io.ToString()));    
             }
@@ -237,11 +229,7 @@ namespace Alririo.Empowering.eSettings.Model.Providers
                 }
                 logger.Info(string.Format("Int15 presence: {0}, Int15 active: {1}",int15Present.ToString(), int15Active.ToString()));
             }
-            catch (System.ServiceProcess.TimeoutException te)
-            {
-                logger.Error(string.Format("INT15: {0}", te.ToString()));
-            }
-            catch (InvalidOperationException io)
+            catch (Exception io) when (io is InvalidOperationException || io is System.ServiceProcess.TimeoutException)
             {
                 logger.Error(string.Format("INT15: {0}", io.ToString()));
             }
