@@ -126,8 +126,7 @@ namespace Alririo.eRecovery.Svc
 	                    System.Threading.Thread.Sleep(1000);
 	                    eRyImport.GetVolumeNameForVolumeMountPoint(letterstr + "\\", szVolumeName, 250);
 	                    UnMountHiddenPartition(letterstr);
-	                    bRet = eRyImport.SetVolumeMountPoint(Path + "\\", szVolumeName.ToString());
-	                    return bRet;
+	                    return eRyImport.SetVolumeMountPoint(Path + "\\", szVolumeName.ToString());
 	
 	                }
 				}
