@@ -107,18 +107,24 @@ namespace Alririo.Empowering.eSettings.Model.Providers
 
 		/// <summary>
 		/// The base lock is held across clear, reload and the base update so readers never see the
-		/// half-built list.
+		/// half-built list, and released even when the reload throws.
 		/// </summary>
 		public override void UpdateInformation()
 		{
             GetLock();
-			base.Clear();
-            lock (this)
+            try
             {
-                getAdapterInfo();
+                base.Clear();
+                lock (this)
+                {
+                    getAdapterInfo();
+                }
+                base.UpdateInformation();
             }
-            base.UpdateInformation();    
-            ReleaseLock();
+            finally
+            {
+                ReleaseLock();
+            }
 		}
 
 		/// <summary>
