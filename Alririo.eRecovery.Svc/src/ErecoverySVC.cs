@@ -413,7 +413,8 @@ namespace Alririo.eRecovery.Svc
             procParam.WindowStyle = ProcessWindowStyle.Hidden;
             procParam.UseShellExecute = true;
             procParam.CreateNoWindow = true;
-            ExecuteProcess(ProcessRunType.Administrator, procParam);
+            if (!ExecuteProcess(ProcessRunType.Administrator, procParam))
+                return false;
 
             Thread.Sleep(1000);
             LogResult("SetBootFormHiddenPartitionDiskpart returns true");
@@ -1108,7 +1109,7 @@ namespace Alririo.eRecovery.Svc
         /// </summary>
         /// <param name="RunType">Normal or Admin</param>
         /// <param name="startInfo">Process param</param>
-        public static void ExecuteProcess(ProcessRunType RunType, ProcessParam startInfo)
+        public static bool ExecuteProcess(ProcessRunType RunType, ProcessParam startInfo)
         {
             Process getProcess = new Process();
             getProcess.StartInfo.Arguments = startInfo.Arguments;
@@ -1200,7 +1201,9 @@ namespace Alririo.eRecovery.Svc
             }
             catch
             {
+                return false;
             }
+            return true;
         }
         #endregion
 
