@@ -556,10 +556,12 @@ namespace Alririo.Empowering.eSettings.Model
                 if ((sensors == null) && ITESensor.IsIteSensor())
                 {
                     // The sensor types are tried in a fixed order: ITE first, then SMSC, then
-                    // Intel QST, each one only after the previous constructor throws.
+                    // Intel QST, each one only after the previous one is missing or throws.
                     sensors = new ITESensor();
                     sensors.OnUpdate += new UpdateEventHandler(sensors_OnUpdate);
                 }
+                else if (sensors == null)
+                    throw new Exception("Non ITE chip");
             }
             catch (Exception e1)
             {
