@@ -205,6 +205,18 @@ namespace Alririo.Tests
         }
 
         [Fact]
+        public void ButtonClickHandlerErrorsReachTheApplication()
+        {
+            using (WF.ImageButton button = new WF.ImageButton())
+            {
+                button.Click += delegate { throw new InvalidOperationException("click"); };
+                MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => click.Invoke(button, new object[] { EventArgs.Empty }));
+                Assert.IsType<InvalidOperationException>(e.InnerException);
+            }
+        }
+
+        [Fact]
         public void FormOfEveryKindOfControlIsShownAndPainted()
         {
             List<Exception> errors = new List<Exception>();

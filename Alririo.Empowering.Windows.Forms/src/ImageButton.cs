@@ -218,7 +218,8 @@ namespace Alririo.Empowering.Windows.Forms
 
         /// <summary>
         /// After a click the state is set by where the cursor is now, HOVER if inside and NORMAL if
-        /// outside. Exceptions raised by Click handlers are swallowed here.
+        /// outside. Exceptions raised while setting the state are swallowed here; those of Click
+        /// handlers reach the application.
         /// </summary>
         protected override void OnClick(EventArgs ea)
         {
@@ -239,11 +240,11 @@ namespace Alririo.Empowering.Windows.Forms
                         this.m_stateWnd = AlririoButtonState.NORMAL;
                     }
                 }
-                base.OnClick(ea);
             }
             catch (Exception)
             {
             }
+            base.OnClick(ea);
         }
 
         protected override void OnEnabledChanged(EventArgs e)
