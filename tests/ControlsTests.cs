@@ -194,6 +194,11 @@ namespace Alririo.Tests
                 form.Show();
                 typeof(Control).GetMethod("OnMouseHover", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(icon, new object[] { EventArgs.Empty });
                 Form popup = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "AmazingForm");
+                // A tooltip given while the popup is hidden is the one it draws when shown again.
+                popup.Hide();
+                popup.GetType().GetProperty("Tooltips").SetValue(popup, "Uptime 1 h", null);
+                popup.Show();
+                Assert.NotNull(popup.GetType().GetField("m_bmTooltips", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup));
                 popup.Activate();
                 Bar.Pump(() => popup.Focused, 2000);
                 // Closing disposes the popup, which loses the focus on the way.

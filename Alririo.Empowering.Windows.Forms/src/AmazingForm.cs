@@ -537,11 +537,11 @@ namespace Alririo.Empowering.Windows.Forms
             set
             {
                 Text = value;
+                //Need to create a new map of the tool tips, also while hidden, as showing draws it.
+                CreateTooltipsMap();
                 if (Visible)
                 {
                     AdjustLocationSize();
-                    //Need to create a new map of the tool tips.
-                    CreateTooltipsMap();
                     CreateMap();
                     WIN32.ApplyPerPixelFormMap(this, m_bmForm);
                 }
