@@ -111,9 +111,9 @@ namespace Alririo.Empowering.Windows.Forms
 				return;
 			} else {
 				TabPage ctl = control.TabPages[control.SelectedIndex];
-				control.Controls.Remove(ctl);
 				
 				RaiseComponentChanging( TypeDescriptor.GetProperties(control)["TabPages"]);
+				control.Controls.Remove(ctl);
 				
 				// Destroying through the host removes the page from the container and from
 				// generated code.
