@@ -100,7 +100,7 @@ namespace Alririo.Empowering.Windows.Forms
 			internal static extern void DwmEnableBlurBehindWindow(IntPtr hWnd, ref DWM_BLURBEHIND BlurDetails);
 			[DllImport("dwmapi.dll", CharSet = CharSet.Auto)]
 			internal static extern void DwmEnableMMCSS(bool fEnableMMCSS);
-			[DllImport("dwmapi.dll", CharSet = CharSet.Auto)]
+			[DllImport("dwmapi.dll", CharSet = CharSet.Auto, PreserveSig = false)]
 			internal static extern void DwmGetCompositionTimingInfo(IntPtr hWnd, ref DwmTimingInfo timinginfo);
 
 			[DllImport("user32.dll")]
@@ -205,6 +205,7 @@ namespace Alririo.Empowering.Windows.Forms
 		public static NativeMethods.DwmTimingInfo GetTimingInfo(IntPtr hWnd)
 		{
 			NativeMethods.DwmTimingInfo timingInfo = new NativeMethods.DwmTimingInfo();
+			timingInfo.Size = (uint)Marshal.SizeOf(typeof(NativeMethods.DwmTimingInfo));
 			NativeMethods.DwmGetCompositionTimingInfo(hWnd, ref timingInfo);
 
 			return timingInfo;
@@ -212,6 +213,7 @@ namespace Alririo.Empowering.Windows.Forms
 		public static NativeMethods.DwmTimingInfo GetTimingInfo(Form form)
 		{
 			NativeMethods.DwmTimingInfo timingInfo = new NativeMethods.DwmTimingInfo();
+			timingInfo.Size = (uint)Marshal.SizeOf(typeof(NativeMethods.DwmTimingInfo));
 			NativeMethods.DwmGetCompositionTimingInfo(form.Handle, ref timingInfo);
 
 			return timingInfo;
